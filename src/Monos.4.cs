@@ -4,67 +4,8 @@ using UnityEngine;
 /// Pooled stage object: enemies, blocks, lifts and items, all stored in g.mono and set up through
 /// Set.
 /// </summary>
-public class Monos : Obje
+public partial class Monos : Obje
 {
-    /// <summary>
-    /// Index of the g.mono slot the next Set call fills; Set moves it on to a free slot when done.
-    /// </summary>
-    public static int count = 0;
-    public static int count2 = 0;
-
-    public int code;
-    public int num;
-    public int timemetert;
-    public int ReverseFlag;
-    public char BHFlag;
-    public char BreakType;
-    public char cts;
-    public int mtype;
-    public float ax0, ay0;
-    public float vxmax, vymax;
-    public float vx0, vy0;
-    public float cx0, cy0, ct0, ctv;
-    public float apx, apy;
-    public float ctime;
-    public char AttackFlag;
-    public int attackmeter;
-    public int childcode;
-    public int parentcode;
-    public int MapFlag, DataFlag;
-    public char LiftFlag;
-    public char LiftingFlag;
-    public int liftingmeter;
-    public int shotmeter;
-    public int shotdamagemeter;
-    public int mutekimeter;
-    public int toumeimeter;
-    public int color;
-    public float sake;
-    public float sakevx, sakevy;
-    public char StopFlag;
-    public int redmeter;
-    public float atvx, atvy, ratvx;
-    public float ta, tax, tay;
-    public int ttime2;
-    public int renmeter;
-
-    public int shottype;
-    public int shotnum;
-    public float shotw, shotwh;
-    public float shotvw, shotaw;
-    public float tr1, tr2, tr3, tr4;
-    public int r1, r2, rt1, rt2, ra1;
-    public float[] pwww = new float[3];
-    public float[] pvvv = new float[3];
-
-    public float a, ax, ay;
-    public float vw;
-
-    public int DType;
-    public int exp;
-    public float[] zokusei = new float[8];
-
-
     public void TekiShot()
     {
         // Fires only for objects that have a linked child slot and a shot type; childcode is -1

@@ -1,11 +1,11 @@
 using UnityEngine;
 
-public class Monos : Obje
+public partial class Monos : Obje
 {
     /// <summary>
     /// Static, so one value is shared by every instance, not kept per boss.
     /// </summary>
-    public static int count;
+    public static int count = 0;
 
     /// <summary>
     /// Static as well, shared across all instances.
@@ -205,16 +205,9 @@ public class Monos : Obje
     /// </summary>
     public char[] moji = new char[128];
 
-    /// <summary>
-    /// No initializer, so this stays null until something assigns an array. Reading an element
-    /// before then throws.
-    /// </summary>
-    public float[] pwww;
+    public float[] pwww = new float[3];
 
-    /// <summary>
-    /// Also null until assigned, like pwww.
-    /// </summary>
-    public float[] pvvv;
+    public float[] pvvv = new float[3];
 
     public float a;
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;//DateTimeがあるから
 
-public static class g {
+public static partial class g {
 
 	public static char WindowFlag;
 
@@ -225,6 +225,10 @@ public static class g {
 		public static char TRUE = (char)1; //1が入ってるけど文字なので、TRUEで
 
 		public static char FALSE = (char)0;//0が入ってるけど文字なので、FALSEで
+
+		public static char ON = (char)1, OFF = (char)0;
+
+		public static char TRUECHAR = (char)1, FALSECHAR = (char)0;
 
 		public static int MAX_OBJ = 256;
 
