@@ -170,7 +170,7 @@ public partial class Monos : Obje
         g.btimemeter++;
         // A 240-frame round: walk to the player, a 3-way aimed volley, a jump.
         int t=g.btimemeter%240;
-        if(t==20) { vx0=3; }
+        if(t==20) { gravity=0.3f; vx0=3; }
         if(t==80) { vx0=0; }
         if(t==100 || t==120 || t==140) { BossShot(2,5f,3,0,30,g.GTAMAA,0,0,0,0,0,0); }	//-- 自機狙い3方向
         if(t==180) { gravity=0.3f; vx0=4; Jump(8f); }
