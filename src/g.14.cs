@@ -107,6 +107,34 @@ public static partial class g
         items.dayly = 0;
         items.weekly = 0;
 
+        // Shop prices in medals (shopmb) and whether an item is sold at all (shopjk): 0 the daily
+        // offer, 1 the weekly offer, 2 a heal item, 3-7 and 27-29 weapons 1-8, 8-25 the weapons'
+        // energy upgrades, 26 the daily special stage, 30 world 8; 31 is never sold.
+        for (int i = 0; i < MAX_SHOP_ITEM; i++)
+        {
+            shopjk[i] = true;
+        }
+        shopjk[31] = false;
+        shopmb[0] = 500;
+        shopmb[1] = 5000;
+        shopmb[2] = 1000;
+        shopmb[3] = 3000;
+        shopmb[4] = 5000;
+        shopmb[5] = 8000;
+        shopmb[6] = 12000;
+        shopmb[7] = 16000;
+        for (int i = BUKISHOPSP; i < BUKISHOPSP + 18; i += 2)
+        {
+            shopmb[i] = 2000;
+            shopmb[i + 1] = 6000;
+        }
+        shopmb[26] = 10000;
+        shopmb[27] = 20000;
+        shopmb[28] = 25000;
+        shopmb[29] = 30000;
+        shopmb[30] = 50000;
+        shopmb[31] = 0;
+
         // Saved values are read only after every default above is written; a key missing from
         // preferences yields the default passed here, or 0 where none is given.
         string s;
