@@ -6,7 +6,8 @@ public class StageTests {
 	/// <summary>Enters presentstage from the world map as g.10.cs does, through the real fade.</summary>
 	public static Host EnterStage(int stage) {
 		Host host = Fresh.Scene();
-		g.LoadBigData();
+		host.Frames(120);
+		Assert.Equal(g.WTITLE, g.WindowFlag);
 		g.presentstage = stage;
 		g.WindowFlag = g.FADEOUT;
 		g.WindowFlag2 = g.WSTAGEIN;

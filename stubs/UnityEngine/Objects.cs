@@ -117,7 +117,7 @@ namespace UnityEngine {
 
 		public void Play() {
 			isPlaying = clip != null;
-			if (clip != null) Played.Add(clip.name);
+			if (clip != null && !loop) Played.Add(clip.name);
 		}
 
 		public void Stop() {
