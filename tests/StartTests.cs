@@ -1,16 +1,37 @@
+using System;
 using System.IO;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using Kayac.Lobi.SDK;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>The game keeps its state in statics, so every test starts a fresh scene.</summary>
+/// <summary>The game keeps its state in statics: every test starts them as a new process would,
+/// then a fresh scene.</summary>
 public static class Fresh {
+	static readonly List<(FieldInfo field, object value)> start = new List<(FieldInfo, object)>();
+
+	static Fresh() {
+		foreach (Type t in typeof(g).Assembly.GetTypes()) {
+			RuntimeHelpers.RunClassConstructor(t.TypeHandle);
+			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)) {
+				if (!f.IsLiteral && !f.IsInitOnly) start.Add((f, Copy(f.GetValue(null))));
+			}
+		}
+	}
+
+	static object Copy(object value) {
+		return value is Array a ? a.Clone() : value;
+	}
+
 	public static string Prefs() {
 		return Path.Combine(Path.GetTempPath(), "prefs-" + Path.GetRandomFileName());
 	}
 
 	public static Host Scene(string prefs = null) {
+		foreach (var (field, value) in start) field.SetValue(null, Copy(value));
 		return new Host(prefs ?? Prefs());
 	}
 }
