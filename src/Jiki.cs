@@ -35,8 +35,9 @@ public class Jiki : Monos
         if (g.EdgeInput[0] == 1 && (JumpFlag == 0 || (g.jikimeter == g.MOEKA && g.DoubleJumpFlag == 0)))
         {
             g.JumpVoice();
-            if (JumpFlag > 0) g.DoubleJumpFlag = 1;
+            int air = JumpFlag;
             SetJump();
+            if (air > 0) g.DoubleJumpFlag = 1;
             jumpmeter = 0;
             g.PlaySE(g.WJUMP);
         }
