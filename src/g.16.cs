@@ -11,6 +11,7 @@ public static partial class g {
 		}
 		// Set adopts a boss only while bossnum is -1.
 		bossnum = -1;
+		BossStageStartFlag = false;
 		btimemeter = 0;
 		GoalFlag = '\0';
 		PerfectFlag = 0;

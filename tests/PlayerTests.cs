@@ -3,9 +3,6 @@ using Xunit;
 public class PlayerTests {
 	/// <summary>Stage 1 entered through the fade, the player standing on the floor.</summary>
 	static Host Landed() {
-		// Statics outlive a scene: an earlier test that left the boss stage during its intro
-		// leaves this set, and only the boss stage clears it.
-		g.BossStageStartFlag = false;
 		Host host = StageTests.EnterStage(1);
 		host.Frames(40);
 		Assert.Equal(0, (int)g.jiki[0].JumpFlag);
