@@ -8,6 +8,10 @@ public class StageTests {
 		Host host = Fresh.Scene();
 		host.Frames(120);
 		Assert.Equal(g.WTITLE, g.WindowFlag);
+		return Fade(host, stage);
+	}
+
+	static Host Fade(Host host, int stage) {
 		g.presentstage = stage;
 		g.WindowFlag = g.FADEOUT;
 		g.WindowFlag2 = g.WSTAGEIN;
@@ -55,9 +59,13 @@ public class StageTests {
 	}
 
 	[Fact]
-	public void TheBossStageAdoptsItsWorldsBoss() {
-		EnterStage(14);
+	public void TheBossStageAdoptsItsWorldsBossAndTheNextStageDropsItsIntro() {
+		Host host = EnterStage(14);
 		Assert.Equal(g.GBASICALL + 1, g.mono[g.bossnum].gr);
 		Assert.NotEqual(-1, g.mono[g.bossnum].childcode);
+		Assert.True(g.BossStageStartFlag);
+		Fade(host, 1);
+		Assert.False(g.BossStageStartFlag);
+		Assert.Equal(-1, g.bossnum);
 	}
 }
