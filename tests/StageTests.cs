@@ -6,7 +6,12 @@ public class StageTests {
 	/// <summary>Enters presentstage from the world map as g.10.cs does, through the real fade.</summary>
 	public static Host EnterStage(int stage) {
 		Host host = Fresh.Scene();
-		g.LoadBigData();
+		host.Frames(120);
+		Assert.Equal(g.WTITLE, g.WindowFlag);
+		return Fade(host, stage);
+	}
+
+	static Host Fade(Host host, int stage) {
 		g.presentstage = stage;
 		g.WindowFlag = g.FADEOUT;
 		g.WindowFlag2 = g.WSTAGEIN;
@@ -54,9 +59,13 @@ public class StageTests {
 	}
 
 	[Fact]
-	public void TheBossStageAdoptsItsWorldsBoss() {
-		EnterStage(14);
+	public void TheBossStageAdoptsItsWorldsBossAndTheNextStageDropsItsIntro() {
+		Host host = EnterStage(14);
 		Assert.Equal(g.GBASICALL + 1, g.mono[g.bossnum].gr);
 		Assert.NotEqual(-1, g.mono[g.bossnum].childcode);
+		Assert.True(g.BossStageStartFlag);
+		Fade(host, 1);
+		Assert.False(g.BossStageStartFlag);
+		Assert.Equal(-1, g.bossnum);
 	}
 }
