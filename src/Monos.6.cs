@@ -172,7 +172,7 @@ public partial class Monos : Obje
         int t=g.btimemeter%240;
         if(t==20) { gravity=0.3f; vx0=3; }
         if(t==80) { vx0=0; }
-        if(t==100 || t==120 || t==140) { BossShot(2,5f,3,0,30,g.GTAMAA,0,0,0,0,0,0); }	//-- 自機狙い3方向
+        if(t==120) { BossShot(2,5f,3,0,30,g.GTAMAA,0,0,0,0,0,0); }	//-- 自機狙い3方向
         if(t==180) { gravity=0.3f; vx0=4; Jump(8f); }
         if(t==236) { vx0=0; }
         if(vx0==0) Furimuki();

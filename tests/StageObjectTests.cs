@@ -107,17 +107,18 @@ public class StageObjectTests {
 		Host host = Landed(4);
 		Monos b = g.mono[g.bossnum];
 		float x = b.px;
-		host.Frames(60);
-		Assert.Equal(100, g.btimemeter);
+		host.Frames(90);
+		Assert.Equal(130, g.btimemeter);
 		Assert.True(b.px < x);
 		Assert.NotNull(Placed(g.TTAMA, g.GTAMAA));
 
+		b.hp = 20;
 		Tap(host, 102);
-		host.Frames(35);
-		Assert.Equal(b.maxhp - 10, b.hp);
-		Assert.Equal(b.hp, g.bosshp);
-		b.hp = 10;
+		host.Frames(9);
 		Tap(host, 102);
+		host.Frames(25);
+		Assert.Equal(10, b.hp);
+		Assert.Equal(10, g.bosshp);
 		for (int i = 0; i < 40 && b.OnFlag == 1; i++) host.Frames(1);
 		Assert.Equal(g.DEADBOSS, b.OnFlag);
 		host.Frames(1);
