@@ -17,8 +17,9 @@ public class Host {
 		Input.Reset();
 		AudioSource.Played.Clear();
 		Application.quitRequested = false;
-		UnityEngine.Screen.width = Width;
-		UnityEngine.Screen.height = Height;
+		// A phone's own screen, until allclass.Awake sets the game's 854x480
+		UnityEngine.Screen.width = 1280;
+		UnityEngine.Screen.height = 720;
 		PlayerPrefs.FilePath = prefsPath;
 		UnityEngine.Random.InitState(seed);
 
@@ -109,12 +110,21 @@ public class Host {
 		}
 	}
 
+	/// <summary>Arguments: the prefs file, `--user NAME` (the ranking's user, "Player" by default)
+	/// and `--ranking FILE` (the rankings every run shares, lobiranking.txt by default).</summary>
 	public static void Main(string[] args) {
-		Host host = new Host(args.Length > 0 ? args[0] : "playerprefs.txt");
+		string prefs = "playerprefs.txt";
+		for (int i = 0; i < args.Length; i++) {
+			if (args[i] == "--user") Kayac.Lobi.SDK.LobiCoreBridge.UserName = args[++i];
+			else if (args[i] == "--ranking") Kayac.Lobi.SDK.LobiRankingAPIBridge.FilePath = args[++i];
+			else prefs = args[i];
+		}
+		Host host = new Host(prefs);
 		string line;
 		while (!host.Quit && (line = Console.ReadLine()) != null) {
 			string output = host.Command(line);
 			if (output != null) Console.WriteLine(output);
 		}
+		if (!host.Quit) Application.Quit();
 	}
 }

@@ -3,7 +3,7 @@ using Xunit;
 public class ScreenTests {
 	/// <summary>Taps a layout point (y down) and runs the frame that reads it and the one that
 	/// lifts the finger.</summary>
-	static void Tap(Host host, int x, int y) {
+	internal static void Tap(Host host, int x, int y) {
 		host.Command("tap " + x + " " + (480 - y));
 		host.Frames(2);
 	}

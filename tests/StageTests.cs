@@ -11,7 +11,7 @@ public class StageTests {
 		return Fade(host, stage);
 	}
 
-	static Host Fade(Host host, int stage) {
+	public static Host Fade(Host host, int stage) {
 		g.presentstage = stage;
 		g.WindowFlag = g.FADEOUT;
 		g.WindowFlag2 = g.WSTAGEIN;

@@ -30,8 +30,9 @@ public static class Fresh {
 		return Path.Combine(Path.GetTempPath(), "prefs-" + Path.GetRandomFileName());
 	}
 
-	public static Host Scene(string prefs = null) {
+	public static Host Scene(string prefs = null, string ranking = null) {
 		foreach (var (field, value) in start) field.SetValue(null, Copy(value));
+		LobiRankingAPIBridge.FilePath = ranking ?? Prefs();
 		return new Host(prefs ?? Prefs());
 	}
 }
@@ -46,6 +47,29 @@ public class StartTests {
 		Assert.NotNull(g.gttxt[2]);
 		Assert.NotNull(g.BGMsource);
 		Assert.Equal(854, g.fx);
+		Assert.Equal(1280, g.devicex);
+		Assert.Equal(854, UnityEngine.Screen.width);
+	}
+
+	[Fact]
+	public void OptionsSetOnTheTitleSurviveAQuitByTheBackKey() {
+		string prefs = Fresh.Prefs();
+		Host host = Fresh.Scene(prefs);
+		host.Frames(420);
+		ScreenTests.Tap(host, 747, 300);
+		host.Frames(60);
+		ScreenTests.Tap(host, 415, 66);
+		ScreenTests.Tap(host, 799, 171);
+		ScreenTests.Tap(host, 527, 410);
+		ScreenTests.Tap(host, 70, 280);
+		host.Command("back");
+		Assert.True(host.Quit);
+
+		Fresh.Scene(prefs);
+		Assert.Equal(7, g.systemdata.voicevol);
+		Assert.Equal(7, g.systemdata.sevol);
+		Assert.Equal(6, g.systemdata.bgmvol);
+		Assert.Equal(0, g.systemdata.button);
 	}
 
 	[Fact]
@@ -64,21 +88,25 @@ public class StartTests {
 	}
 
 	[Fact]
-	public void RankingRoundTripFillsTheDownPoints() {
-		Fresh.Scene();
+	public void AFallPointSentByOneUserReachesAnotherUsersStage() {
+		string ranking = Fresh.Prefs();
 		string me = LobiCoreBridge.UserName;
 		try {
-			LobiCoreBridge.UserName = "rival";
-			g.yourdownpoint = 41234;
-			g.SetLobiRanking();
+			LobiCoreBridge.UserName = "Rival";
+			Fresh.Scene(null, ranking);
+			// stage 1-1, x 670
+			g.yourdownpoint = 11067;
+			g.ShowRanking();
 		} finally {
 			LobiCoreBridge.UserName = me;
 		}
-		g.yourdownpoint = 0;
-		for (int i = 0; i < g.MAX_DOWNPOINT; i++) g.downpoint[i] = 0;
-		g.SetLobiRanking();
-		int k = System.Array.IndexOf(g.downpoint, 41234);
-		Assert.True(k >= 0);
-		Assert.Equal("rival", g.dpname[k]);
+		Host host = Fresh.Scene(null, ranking);
+		host.Frames(120);
+		g.ShowRanking();
+		StageTests.Fade(host, 0);
+		host.Frames(10);
+		string screen = host.ScreenText();
+		Assert.Contains("sprite window/downicon_1 " + (670 - g.MapX) + " 32", screen);
+		Assert.Contains("text Rival", screen);
 	}
 }

@@ -1,9 +1,11 @@
 // Small working replacement for the Lobi ranking SDK (Kayac.Lobi.SDK). No server is reached: it
-// keeps the scores it is sent, per ranking id and user, for as long as the program runs, and
+// keeps the scores it is sent, per ranking id and user, in a file that every run shares, and
 // answers GetRanking from them as JSON text delivered to the named object's method, as Unity
 // delivers the SDK's callbacks.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Text;
 using UnityEngine;
@@ -21,16 +23,26 @@ namespace Kayac.Lobi.SDK {
 
 		public enum RankingCursorOrigin { Top, Self }
 
-		class Entry { public string user; public long score; public DateTime sent; }
+		class Entry { public string ranking, user; public long score; public DateTime sent; }
 
-		static readonly Dictionary<string, List<Entry>> rankings = new Dictionary<string, List<Entry>>();
+		/// <summary>The rankings, one "ranking user score sent" a line, tab-separated.</summary>
+		public static string FilePath = "lobiranking.txt";
+
+		static List<Entry> Load() {
+			if (!File.Exists(FilePath)) return new List<Entry>();
+			return File.ReadAllLines(FilePath).Select(line => line.Split('\t')).Where(f => f.Length == 4).Select(f => new Entry {
+				ranking = Uri.UnescapeDataString(f[0]), user = Uri.UnescapeDataString(f[1]),
+				score = long.Parse(f[2]), sent = DateTime.Parse(f[3], CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind)
+			}).ToList();
+		}
 
 		/// <summary>Keeps the user's best score in that ranking.</summary>
 		public static void SendRanking(string gameObjectName, string callbackMethodName, string rankingId, long score) {
-			if (!rankings.TryGetValue(rankingId, out List<Entry> list)) rankings[rankingId] = list = new List<Entry>();
-			Entry e = list.Find(x => x.user == LobiCoreBridge.UserName);
-			if (e == null) list.Add(e = new Entry { user = LobiCoreBridge.UserName, score = score, sent = DateTime.Now });
+			List<Entry> all = Load();
+			Entry e = all.Find(x => x.ranking == rankingId && x.user == LobiCoreBridge.UserName);
+			if (e == null) all.Add(e = new Entry { ranking = rankingId, user = LobiCoreBridge.UserName, score = score, sent = DateTime.Now });
 			else if (score > e.score) { e.score = score; e.sent = DateTime.Now; }
+			File.WriteAllLines(FilePath, all.Select(x => Uri.EscapeDataString(x.ranking) + "\t" + Uri.EscapeDataString(x.user) + "\t" + x.score + "\t" + x.sent.ToString("o")));
 			Deliver(gameObjectName, callbackMethodName, "{\"ranking_id\":\"" + Escape(rankingId) + "\",\"score\":\"" + e.score + "\",\"status\":\"Success\"}");
 		}
 
@@ -39,8 +51,7 @@ namespace Kayac.Lobi.SDK {
 		public static void GetRanking(string gameObjectName, string callbackMethodName, string rankingId, RankingRange range, RankingCursorOrigin cursorOrigin, int origin, int limit) {
 			DateTime now = DateTime.Now;
 			DateTime weekStart = now.Date.AddDays(-(((int)now.DayOfWeek + 6) % 7));
-			List<Entry> list = rankings.TryGetValue(rankingId, out List<Entry> l) ? l : new List<Entry>();
-			List<Entry> ordered = list.Where(e =>
+			List<Entry> ordered = Load().Where(e => e.ranking == rankingId).Where(e =>
 				range == RankingRange.All
 				|| (range == RankingRange.Today && e.sent >= now.Date)
 				|| (range == RankingRange.ThisWeek && e.sent >= weekStart)
@@ -58,6 +69,15 @@ namespace Kayac.Lobi.SDK {
 			}
 			json.Append("]}");
 			Deliver(gameObjectName, callbackMethodName, json.ToString());
+		}
+
+		/// <summary>The SDK's ranking screen: each ranking, then its entries best first.</summary>
+		public static void PresentRanking() {
+			foreach (var ranking in Load().GroupBy(e => e.ranking)) {
+				Console.WriteLine("ranking " + ranking.Key);
+				int rank = 1;
+				foreach (Entry e in ranking.OrderByDescending(e => e.score)) Console.WriteLine(rank++ + " " + e.user + " " + e.score);
+			}
 		}
 
 		static string Escape(string s) {

@@ -35,7 +35,7 @@ namespace UnityEngine {
 	}
 
 	/// <summary>Keys kept in a text file, one "kind key value" a line, read on first use and
-	/// written on Save.</summary>
+	/// written on Save and on Application.Quit.</summary>
 	public static class PlayerPrefs {
 		static string filePath = "playerprefs.txt";
 		static Dictionary<string, string> values;
@@ -202,7 +202,12 @@ namespace UnityEngine {
 		public static int targetFrameRate;
 		public static bool quitRequested;
 
-		public static void Quit() { quitRequested = true; }
+		/// <summary>Ends the program at the end of the frame; PlayerPrefs are written, as Unity
+		/// writes them when the application quits.</summary>
+		public static void Quit() {
+			quitRequested = true;
+			PlayerPrefs.Save();
+		}
 
 		public static void OpenURL(string url) { Console.WriteLine("open url: " + url); }
 	}
@@ -219,13 +224,18 @@ namespace UnityEngine {
 		public static string EscapeURL(string s) { return Uri.EscapeDataString(s); }
 	}
 
-	/// <summary>Java calls reach nothing here: they do nothing and answer null.</summary>
+	/// <summary>Java calls reach nothing here: they do nothing and answer null, but for the Lobi
+	/// SDK's ranking screen, which the ranking replacement prints.</summary>
 	public class AndroidJavaObject {
-		public AndroidJavaObject(string className, params object[] args) {}
+		readonly string className;
+
+		public AndroidJavaObject(string className, params object[] args) { this.className = className; }
 
 		public void Call(string method, params object[] args) {}
 
-		public void CallStatic(string method, params object[] args) {}
+		public void CallStatic(string method, params object[] args) {
+			if (className == "com.kayac.lobi.sdk.ranking.unity.LobiRankingBridge" && method == "presentRanking") Kayac.Lobi.SDK.LobiRankingAPIBridge.PresentRanking();
+		}
 
 		public T GetStatic<T>(string field) { return default(T); }
 	}
