@@ -72,16 +72,90 @@ public class StageObjectTests {
 	}
 
 	[Fact]
-	public void ACoinIsCountedOnce() {
+	public void CoinsAndApplesRaiseTheHudScoreAndTheClearTally() {
 		Host host = Landed(1);
-		Monos c = Placed(g.ITEM, g.GCOINA);
-		c.px = g.jiki[0].px;
-		c.py = g.jiki[0].py;
+		Jiki j = g.jiki[0];
 		host.Command("screen");
-		host.Frames(10);
-		Assert.Equal(1, g.stagescore.coina);
-		Assert.Equal(0, (int)c.OnFlag);
+		foreach (int gr in new[] { g.GCOINA, g.GCOINB, g.GAPPLEA }) {
+			Monos c = Placed(g.ITEM, gr);
+			c.px = j.px;
+			c.py = j.py;
+			host.Frames(10);
+			Assert.Equal(0, (int)c.OnFlag);
+		}
 		Assert.Equal(1, Count(host.Command("screen"), "se/coin1"));
+		// stage 1 holds 3 small coins, 1 big coin and 2 apples
+		Assert.Equal((1, 1, 1), (g.stagescore.coina, g.stagescore.coinb, g.stagescore.apple));
+		Assert.Equal(6000 / 3 + 2000 + 2000 / 2, g.stagescore.score);
+		Assert.Contains("sprite window/number_5 446 464", host.Command("screen"));
+
+		j.px = Placed(g.EFFECT, g.GGOAL).px - 60;
+		host.Frames(90);
+		Assert.Equal(g.WCLEAR, g.WindowFlag2);
+		Assert.Equal(60 / 3 + 20 + 20 / 2, g.stagescore.tenn);
+	}
+
+	[Fact]
+	public void AStageItemTakenOnceIsGoneOnTheNextVisit() {
+		Host host = Landed(1);
+		Monos item = Placed(g.ITEM, g.GLIFEUP);
+		item.px = g.jiki[0].px;
+		item.py = g.jiki[0].py;
+		host.Frames(2);
+		Assert.Equal(1, g.items.lifeup);
+		Assert.Equal(1, g.items.stageitem[1]);
+
+		StageTests.Fade(host, 1);
+		Assert.Null(Placed(g.ITEM, g.GLIFEUP));
+		Assert.NotNull(Placed(g.ITEM, g.GCOINB));
+	}
+
+	[Fact]
+	public void TheSpringThrowsThePlayerUp() {
+		Host host = Landed(0);
+		Jiki j = g.jiki[0];
+		Monos spring = Placed(g.EFFECT, g.GBANE);
+		j.px = spring.px;
+		j.py = spring.py - 40;
+		host.Command("screen");
+		host.Frames(2);
+		Assert.True(j.downsp < -10);
+		Assert.Contains("se/bane", host.Command("screen"));
+		host.Frames(20);
+		Assert.True(j.py < spring.py - 150);
+	}
+
+	[Fact]
+	public void TheLiftCarriesThePlayerAndLetsGoAfter40Frames() {
+		Host host = Landed(0);
+		Jiki j = g.jiki[0];
+		Monos lift = Placed(g.BLOCK, g.MAP20);
+		j.px = lift.px;
+		j.py = lift.py - 60;
+		for (int i = 0; i < 30 && j.blocknum != lift.thisnum; i++) host.Frames(1);
+		Assert.Equal(0, (int)j.JumpFlag);
+		float above = lift.py - j.py, y = lift.py;
+		host.Frames(30);
+		Assert.True(Math.Abs(lift.py - y) > 3);
+		Assert.InRange(lift.py - j.py, above - 2, above + 2);
+		host.Frames(12);
+		Assert.Equal(1, (int)j.JumpFlag);
+		Assert.True(j.py > lift.py - above);
+	}
+
+	[Fact]
+	public void AnEnemyShotHurtsThePlayer() {
+		Host host = Landed(0);
+		Jiki j = g.jiki[0];
+		Monos e = Array.Find(g.mono, m => m.OnFlag != 0 && m.type == g.TEKI && m.shottype != 0);
+		j.px = e.px + 150;
+		for (int i = 0; i < 120 && Placed(g.TTAMA, g.GTAMAA) == null; i++) host.Frames(1);
+		Monos shot = Placed(g.TTAMA, g.GTAMAA);
+		Assert.True(shot.vx > 0);
+		host.Command("screen");
+		for (int i = 0; i < 120 && shot.OnFlag != 0; i++) host.Frames(1);
+		Assert.Equal(j.maxhp - 10, j.hp);
+		Assert.Contains("se/damage", host.Command("screen"));
 	}
 
 	[Fact]
