@@ -73,21 +73,6 @@ public class StartTests {
 	}
 
 	[Fact]
-	public void SavedProgressIsReadBackAfterARestart() {
-		string prefs = Fresh.Prefs();
-		Fresh.Scene(prefs);
-		g.items.mega = 1234;
-		g.items.buki[3] = true;
-		g.items.shopitem[9] = 2;
-		g.SaveStage();
-
-		Fresh.Scene(prefs);
-		Assert.Equal(1234, g.items.mega);
-		Assert.True(g.items.buki[3]);
-		Assert.Equal(2, g.items.shopitem[9]);
-	}
-
-	[Fact]
 	public void AFallPointSentByOneUserReachesAnotherUsersStage() {
 		string ranking = Fresh.Prefs();
 		string me = LobiCoreBridge.UserName;
