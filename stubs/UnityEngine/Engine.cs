@@ -34,8 +34,8 @@ namespace UnityEngine {
 		public static void UnloadUnusedAssets() {}
 	}
 
-	/// <summary>Keys kept in a text file, one "kind key value" a line, read on first use and
-	/// written on Save and on Application.Quit.</summary>
+	/// <summary>Keys kept in a text file, one key and its value a line, tab-separated and each
+	/// escaped as a URI data string, read on first use and written on Save and on Application.Quit.</summary>
 	public static class PlayerPrefs {
 		static string filePath = "playerprefs.txt";
 		static Dictionary<string, string> values;
