@@ -210,15 +210,15 @@ public partial class Monos : Obje
             else if(sT2==41 || sT2==42) //角度固定射撃　違いによって誤差がでる　禁断症状
             {
                 // Snaps the angle to the nearest multiple of sTR1, rounding half away from zero by
-                // the sign of stw; with sTR1=15 and an angle of 37 the shot goes at 30. A zero
+                // the sign of w0; with sTR1=15 and an angle of 37 the shot goes at 30. A zero
                 // sTR1 divides by zero.
-                if(sN==1)			/* 通常の打ち込み */ { SetShot(spx,spy,stspeed,(int)(w0/sTR1+(stw>=0 ? 0.5f :-0.5f))*sTR1,sta,stax,stay,stvw,sttime1,stcolor,sdamage,SDType); }
+                if(sN==1)			/* 通常の打ち込み */ { SetShot(spx,spy,stspeed,(int)(w0/sTR1+(w0>=0 ? 0.5f :-0.5f))*sTR1,sta,stax,stay,stvw,sttime1,stcolor,sdamage,SDType); }
                 else if(sN >= 2)	// 通常に加えて扇に打つ
                 {
                     for(k=0;k<sN;k++)
                     {
                         if(sWH==360){ sWH=sWH/sN*(sN-1);}
-                        SetShot(spx,spy,stspeed,(int)((w0-sWH/2+k*sWH/(sN-1))/sTR1+(stw>=0 ? 0.5f :-0.5f))*sTR1,
+                        SetShot(spx,spy,stspeed,(int)((w0-sWH/2+k*sWH/(sN-1))/sTR1+(w0>=0 ? 0.5f :-0.5f))*sTR1,
                         sta,stax,stay,stvw,sttime1,stcolor,sdamage,SDType);
                     }
                 }

@@ -236,7 +236,7 @@ public partial class Monos : Obje
     /// </summary>
     public void SetMono(Monos mn)
     {
-        g.mono[count].Set(px, py, mn.type, mn.gr, mn.animm, mn.animmax, mn.animsp, mn.mtype, mn.BHFlag, mn.ReverseFlag - 100, mn.BreakType, mn.vx0, mn.vy0, mn.vxmax, mn.vymax,
+        g.mono[count].Set(px, py, mn.type, mn.gr, mn.animm, mn.animmax, mn.animsp, mn.mtype, mn.BHFlag, mn.ReverseFlag >= 100 ? mn.ReverseFlag - 100 : mn.ReverseFlag, mn.BreakType, mn.vx0, mn.vy0, mn.vxmax, mn.vymax,
         mn.ax0, mn.ay0, mn.cx0, mn.cy0, mn.ctv, mn.ct0, mn.cts, mn.speed, mn.w, mn.a,
         mn.ax, mn.ay, mn.vw, mn.time2, mn.color, (char)mn.DType, mn.shottype, mn.shotnum, mn.shotw, mn.shotwh, mn.r1, mn.r2, mn.rt1, mn.rt2, mn.ra1, mn.tr1, mn.tr2, mn.tr3, mn.tr4, mn.shotvw, mn.shotaw, mn.ttime1, mn.ttime2,
         mn.hp, mn.atk, mn.def, mn.def2, mn.cri, mn.MapFlag, 0);
@@ -270,7 +270,7 @@ public partial class Monos : Obje
         }
         else if (liftmeter < ttime2 || ttime2 == 0)
         {
-            if (ReverseFlag == 1 && liftmeter < 64)
+            if (ReverseFlag == 1 && liftmeter < 24)
             {
             }
             else

@@ -385,7 +385,7 @@ public class Obje
 			}
 			g.sprsea.SetActive(true);
 			g.sprsea.transform.localPosition = new Vector3( g.repx( px ), g.repy( py ), 0 );
-			g.renderersea.sortingOrder = 0;
+			g.renderersea.sortingOrder = 5500;
 			g.renderersea.sprite = g.sprite[ gr ][ animp ] ;
 		}
 		else if( type == g.WIN ){
@@ -469,10 +469,10 @@ public class Obje
 		DrawSpritei( px + sax, py + say );
 	 }
 	 /// <summary>
-	 /// Calls the unmirrored draw and subtracts both offsets.
+	 /// Calls the mirrored draw and subtracts both offsets.
 	 /// </summary>
 	 public void DrawTurnSpritep( int p, float w, float s, int sax, int say ){
-		DrawSpritei( px - sax, py - say );
+		DrawTurnSpritei( px - sax, py - say );
 	 }
 
 	public void DrawSprite(){

@@ -464,14 +464,14 @@ public static partial class g {
 	/// </summary>
 	public static void drawNumber(int number,int px,int py,int winnum,int keta){
 		int renge=19;
-		if(keta>=2){
+		if(keta>=1){
 			win[winnum].OnFlag = ON;
 			win[winnum].gr = GNUMBER;
 			win[winnum].px = px;
 			win[winnum].py = py;
 			win[winnum].animp=number%10;
 			win[winnum].DrawSprited();
-			if(number/10>0){
+			if(keta>=2 && number/10>0){
 				win[winnum+1].OnFlag = ON;
 				win[winnum+1].gr = GNUMBER;
 				win[winnum+1].px = px-renge*1;
@@ -810,6 +810,7 @@ public static partial class g {
 		
 		int loc;
 		int flag2=0;
+		int dropscore=0;
 		for(int i=0;i<rankdata.Length;i++){
 			if(flag2==0){
 				for(;flag2==0 && i<rankdata.Length;(i)++){
@@ -832,10 +833,11 @@ public static partial class g {
 				}else{
 					rankname[n]=rankname[n].Remove(loc,rankname[n].Length-loc);
 				}
-				// Names containing 地点 are dropped and not counted.
+				// Names containing 地点 are dropped and not counted, and so is the score after them.
 				if(rankname[n].IndexOf ("地点")!=-1){
 					rankname[n]=null;
 					namenum--;
+					dropscore=1;
 				}else{
 					n++;
 				}
@@ -846,7 +848,12 @@ public static partial class g {
 				loc=ranknum[c].IndexOf("\"");
 				ranknum[c]=ranknum[c].Remove(loc,ranknum[c].Length-loc);
 				
-				c++;
+				if(dropscore==1){
+					dropscore=0;
+					numnum--;
+				}else{
+					c++;
+				}
 			}
 			
 			a=0;

@@ -98,8 +98,7 @@ public static partial class g{
     sprite[GUNILOOSE3]= Resources.LoadAll<Sprite>("window/uniloose3");
     sprite[GUNILOOSE4]= Resources.LoadAll<Sprite>("window/uniloose4");
 
-    // This slot reads window/barp, the same file GBARP loads further down.
-    sprite[GUNIWIN1]= Resources.LoadAll<Sprite>("window/barp");
+    sprite[GUNIWIN1]= Resources.LoadAll<Sprite>("window/uniwin1");
     sprite[GUNIWIN2]= Resources.LoadAll<Sprite>("window/uniwin2");
     sprite[GUNIWIN3]= Resources.LoadAll<Sprite>("window/uniwin3");
     sprite[GUNIWIN4]= Resources.LoadAll<Sprite>("window/uniwin4");

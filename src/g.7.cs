@@ -113,6 +113,9 @@ public static partial class g {
 				toroonmeter=0;
 				// Progress is saved only while WindowFlag is set.
 				if(WindowFlag!=FALSE) SaveStage();
+				// The banner has left the screen; with the counter reset it would be drawn at its
+				// entry position for this frame.
+				return;
 			}
 
 			//all

@@ -325,9 +325,8 @@ public static partial class g{
 
 
             //score
-            if(stagescore.maxapple > 0 && stagescore.maxcoina > 0 && stagescore.maxcoinb > 0){
-                stagescore.score = (int)(6000f*stagescore.coina/stagescore.maxcoina +2000f*stagescore.coinb/stagescore.maxcoinb +2000f*stagescore.apple/stagescore.maxapple);
-            }
+            // A kind that the stage does not hold adds nothing.
+            stagescore.score = (int)((stagescore.maxcoina > 0 ? 6000f*stagescore.coina/stagescore.maxcoina : 0) +(stagescore.maxcoinb > 0 ? 2000f*stagescore.coinb/stagescore.maxcoinb : 0) +(stagescore.maxapple > 0 ? 2000f*stagescore.apple/stagescore.maxapple : 0));
             
 
             // Each hit costs 5 points of damage, capped at 70. That is worth up to 7000 off the
@@ -337,9 +336,7 @@ public static partial class g{
             if(stagescore.damage > 70) stagescore.damage = 70;
 
             
-            // The penalty is taken from the score that was just recalculated. On a stage where the
-            // recalculation is skipped, it is subtracted again from the previous frame's total
-            // every frame.
+            // The penalty is taken from the score that was just recalculated.
             stagescore.score = (int)(stagescore.score - (stagescore.damage*100));
             if(stagescore.score < 0) stagescore.score = 0;
 

@@ -34,7 +34,11 @@ public static partial class g
 			{
 				items.dayly = 1;
 			}
-			if(items.nowday / 7 > backday / 7)
+			// Weeks are counted in days from 0001-01-01, a Monday, so a new week starts each Monday;
+			// a backday of 0 (nothing saved yet) counts as long ago.
+			long week = thisDay.Date.Ticks / System.TimeSpan.TicksPerDay / 7;
+			long backweek = backday == 0 ? 0 : new System.DateTime(backday / 10000, backday / 100 % 100, backday % 100).Ticks / System.TimeSpan.TicksPerDay / 7;
+			if(week > backweek)
 			{
 				items.weekly = 1;
 			}

@@ -1373,13 +1373,19 @@ public static partial class g {
 							if(edgel){PlaySE(WPOINTER);if(pmeter<=0){pmeter=2;}else{pmeter--;}}
 							if(EIAll){
 								if(pmeter==0){
+									DelK();
+									wkmeter=0;
 									PlaySE(WKETTEI);									StopSE (WGAMEOVER);									windowmeter=ENDMETER;								jiki[0].DeathPena2();								WindowFlag3='\0';
 									SaveStage();
+									StopVoice();
 								}else if(pmeter==1){
 									// Going to the map moves the cursor to the stage position in
 									// its group, skipping two slots from 3 onward. For example,
 									// stage 14 gives 6.
+									DelK();
+									wkmeter=0;
 									PlaySE(WKETTEI);									StopSE (WGAMEOVER);									windowmeter=ENDMETER;								WindowFlag3=WWORLDIN;									pmeter=presentstage%10;									if(pmeter>=3){pmeter+=2;}									SaveStage();
+									StopVoice();
 								}
 								else if(pmeter==2){
 									PlaySE(WCANCEL);

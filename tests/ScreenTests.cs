@@ -93,6 +93,19 @@ public class ScreenTests {
 	}
 
 	[Fact]
+	public void TheWeeklyOfferReturnsOnlyInANewWeek() {
+		Fresh.Scene();
+		System.DateTime today = System.DateTime.Now.Date, monday = today.AddDays(-(((int)today.DayOfWeek + 6) % 7));
+		for (System.DateTime d = today.AddDays(-13); d <= today; d = d.AddDays(1)) {
+			g.items.nowday = d.Year * 10000 + d.Month * 100 + d.Day;
+			g.items.weekly = 0;
+			g.timemeterall = 0;
+			g.UpTime();
+			Assert.Equal(d < monday ? 1 : 0, g.items.weekly);
+		}
+	}
+
+	[Fact]
 	public void TheFadeBackFromAStagePutsTheAvatarOnItsFlag() {
 		Host host = Fresh.Scene();
 		host.Frames(120);

@@ -96,6 +96,20 @@ public class StageObjectTests {
 	}
 
 	[Fact]
+	public void AKindTheStageLacksAddsNothingAndAHitCostsItsPenaltyOnce() {
+		Host host = Landed(1);
+		Jiki j = g.jiki[0];
+		g.stagescore.maxapple = 0;
+		Monos c = Placed(g.ITEM, g.GCOINA);
+		c.px = j.px;
+		c.py = j.py;
+		host.Frames(10);
+		g.stagescore.damagenum = 1;
+		host.Frames(5);
+		Assert.Equal(6000 / 3 - 5 * 100, g.stagescore.score);
+	}
+
+	[Fact]
 	public void AStageItemTakenOnceIsGoneOnTheNextVisit() {
 		Host host = Landed(1);
 		Monos item = Placed(g.ITEM, g.GLIFEUP);
@@ -141,6 +155,32 @@ public class StageObjectTests {
 		host.Frames(12);
 		Assert.Equal(1, (int)j.JumpFlag);
 		Assert.True(j.py > lift.py - above);
+	}
+
+	[Fact]
+	public void AShakingBlocksPreviewLeavesItsMotionAsItWas() {
+		Landed(0);
+		Monos block = Placed(g.BLOCK, g.MAP20);
+		block.ReverseFlag = 1;
+		block.LiftFlag = g.TRUECHAR;
+		block.liftmeter = 30;
+		block.ctv = 0.1f;
+		block.ax0 = 0.5f;
+		block.ay0 = 0.25f;
+		var before = (block.ct0, block.vx0, block.vy0, block.liftmeter);
+		float nvx = 0, nvy = 0;
+		block.GetBlock(ref nvx, ref nvy);
+		Assert.Equal(before, (block.ct0, block.vx0, block.vy0, block.liftmeter));
+	}
+
+	[Fact]
+	public void ASpawnedCopyKeepsAReverseFlagBelow100() {
+		Landed(1);
+		Monos e = Placed(g.TEKI, g.GZAKOALL);
+		e.ReverseFlag = 1;
+		int slot = Monos.count;
+		Placed(g.ITEM, g.GCOINA).SetMono(e);
+		Assert.Equal(1, g.mono[slot].ReverseFlag);
 	}
 
 	[Fact]

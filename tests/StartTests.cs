@@ -94,4 +94,14 @@ public class StartTests {
 		Assert.Contains("sprite window/downicon_1 " + (670 - g.MapX) + " 32", screen);
 		Assert.Contains("text Rival", screen);
 	}
+
+	[Fact]
+	public void AFallPointWhoseNameIsDroppedTakesItsScoreAlong() {
+		Fresh.Scene();
+		g.Jsontest("{\"ranking\":{\"id\":\"rakka\",\"range\":\"All\"},\"orders\":[{\"rank\":\"1\",\"name\":\"C\",\"score\":\"11070\"},"
+			+ "{\"rank\":\"2\",\"name\":\"B地点\",\"score\":\"11060\"},{\"rank\":\"3\",\"name\":\"A\",\"score\":\"11050\"}]}");
+		Assert.Equal(2, g.dppointer);
+		Assert.Equal(("C", 11070), (g.dpname[0], g.downpoint[0]));
+		Assert.Equal(("A", 11050), (g.dpname[1], g.downpoint[1]));
+	}
 }

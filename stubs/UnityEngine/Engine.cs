@@ -226,7 +226,7 @@ namespace UnityEngine {
 
 	/// <summary>Java calls reach nothing here: they do nothing and answer null, but for the Lobi
 	/// SDK's ranking screen, which the ranking replacement prints.</summary>
-	public class AndroidJavaObject {
+	public class AndroidJavaObject : IDisposable {
 		readonly string className;
 
 		public AndroidJavaObject(string className, params object[] args) { this.className = className; }
@@ -238,6 +238,8 @@ namespace UnityEngine {
 		}
 
 		public T GetStatic<T>(string field) { return default(T); }
+
+		public void Dispose() {}
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject {
