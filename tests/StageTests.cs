@@ -3,7 +3,7 @@ using System.IO;
 using Xunit;
 
 public class StageTests {
-	/// <summary>Enters presentstage from the world map as g.10.cs does, through the real fade.</summary>
+	/// <summary>Enters presentstage from the world map as g.DrawWorld.cs does, through the real fade.</summary>
 	public static Host EnterStage(int stage) {
 		Host host = Fresh.Scene();
 		host.Frames(120);
