@@ -91,39 +91,39 @@ public static partial class g
                     }
                     // Every row's x position follows fx, scaled by 0.8 around 640; for example, fx
                     // = 740 gives an offset of 80.
-                    int num = (int) ((fx - 640) * 0.8f);
-                    int PY2 = -50;
+                    int disy = (int) ((fx - 640) * 0.8f);
+                    int disx = -50;
                     if (PerfectFlag == 0)
                     {
-                        int PX = num;
-                        int PY3 = -20 + PY2;
-                        int CX = -30;
-                        int num2 = 0;
-                        int num3 = 39 + num2;
-                        // A row slides left 17 px per frame from 1050 and stops at 560; with CX =
+                        int dx = disy;
+                        int dy = -20 + disx;
+                        int wws = -30;
+                        int dis = 0;
+                        int u = 39 + dis;
+                        // A row slides left 17 px per frame from 1050 and stops at 560; with wws =
                         // -30 it reaches 560 when winc - 30 is at least 29, so from winc 59 onward
                         // (ignoring the fx offset).
-                        win[num3].px = 1050 - (winc - 60 - CX) * 17 + PX;
-                        win[num3].py = 98 + PY3;
-                        if (win[num3].px < 560 + PX)
+                        win[u].px = 1050 - (winc - 60 - wws) * 17 + dx;
+                        win[u].py = 98 + dy;
+                        if (win[u].px < 560 + dx)
                         {
-                            win[num3].px = 560 + PX;
+                            win[u].px = 560 + dx;
                         }
-                        // The tally counts up over 20 frames, starting at winc 70 (100 + CX), and
+                        // The tally counts up over 20 frames, starting at winc 70 (100 + wws), and
                         // is clamped to 0..coinatenn so it neither goes negative early nor
                         // overshoots later.
-                        int num4 = stagescore.coinatenn * (winc - 100 - CX) / 20;
-                        if (num4 < 0)
+                        int num = stagescore.coinatenn * (winc - 100 - wws) / 20;
+                        if (num < 0)
                         {
-                            num4 = 0;
+                            num = 0;
                         }
-                        else if (num4 > stagescore.coinatenn)
+                        else if (num > stagescore.coinatenn)
                         {
-                            num4 = stagescore.coinatenn;
+                            num = stagescore.coinatenn;
                         }
                         // A tick sound plays every SPEED (4) frames, but only while the count is
                         // strictly between 0 and the final value.
-                        if (num4 > 0 && num4 < stagescore.coinatenn && winc % SPEED == 0)
+                        if (num > 0 && num < stagescore.coinatenn && winc % SPEED == 0)
                         {
                             PlaySE(WCOIN1);
                         }
@@ -132,165 +132,171 @@ public static partial class g
                     {
                         // A perfect run uses row 38, placed 60 px lower, in place of rows 39, 49
                         // and 59, which are skipped.
-                        int PX2 = num;
-                        int PY4 = -20 + PY2;
-                        int CX2 = -30;
-                        int num5 = 0;
-                        int num6 = 38 + num5;
-                        win[num6].px = 1050 - (winc - 60 - CX2) * 17 + PX2;
-                        win[num6].py = 158 + PY4;
-                        if (win[num6].px < 560 + PX2)
+                        int dx = disy;
+                        int dy = -20 + disx;
+                        int wws = -30;
+                        int dis = 0;
+                        int u = 38 + dis;
+                        win[u].px = 1050 - (winc - 60 - wws) * 17 + dx;
+                        win[u].py = 158 + dy;
+                        if (win[u].px < 560 + dx)
                         {
-                            win[num6].px = 560 + PX2;
+                            win[u].px = 560 + dx;
                         }
-                        int num7 = stagescore.coinatenn * (winc - 100 - CX2) / 20;
-                        if (num7 < 0)
+                        int num = stagescore.coinatenn * (winc - 100 - wws) / 20;
+                        if (num < 0)
                         {
-                            num7 = 0;
+                            num = 0;
                         }
-                        else if (num7 > stagescore.coinatenn)
+                        else if (num > stagescore.coinatenn)
                         {
-                            num7 = stagescore.coinatenn;
+                            num = stagescore.coinatenn;
                         }
-                        if (num7 > 0 && num7 < stagescore.coinatenn && winc % SPEED == 0)
+                        if (num > 0 && num < stagescore.coinatenn && winc % SPEED == 0)
                         {
                             PlaySE(WCOIN1);
                         }
                     }
                     if (PerfectFlag == 0)
                     {
-                        int PX3 = num;
-                        int PY5 = -20 + 42 * 1 + PY2;
+                        int dx = disy;
+                        int dy = -20 + 42 * 1 + disx;
                         // Each later row is 42 px lower and starts 25 frames later than the one
                         // above it.
-                        int CX3 = -30 + 25 * 1;
-                        int num8 = 10;
-                        int num9 = 39 + num8;
-                        win[num9].px = 1050 - (winc - 60 - CX3) * 17 + PX3;
-                        win[num9].py = 98 + PY5;
-                        if (win[num9].px < 560 + PX3)
+                        int wws = -30 + 25 * 1;
+                        int dis = 10;
+                        int u = 39 + dis;
+                        win[u].px = 1050 - (winc - 60 - wws) * 17 + dx;
+                        win[u].py = 98 + dy;
+                        if (win[u].px < 560 + dx)
                         {
-                            win[num9].px = 560 + PX3;
+                            win[u].px = 560 + dx;
                         }
-                        int num10 = stagescore.coinbtenn * (winc - 100 - CX3) / 20;
-                        if (num10 < 0)
+                        int num = stagescore.coinbtenn * (winc - 100 - wws) / 20;
+                        if (num < 0)
                         {
-                            num10 = 0;
+                            num = 0;
                         }
-                        else if (num10 > stagescore.coinbtenn)
+                        else if (num > stagescore.coinbtenn)
                         {
-                            num10 = stagescore.coinbtenn;
+                            num = stagescore.coinbtenn;
                         }
-                        if (num10 > 0 && num10 < stagescore.coinbtenn && winc % SPEED == 0)
+                        if (num > 0 && num < stagescore.coinbtenn && winc % SPEED == 0)
                         {
                             PlaySE(WCOIN1);
                         }
                     }
                     if (PerfectFlag == 0)
                     {
-                        int PX4 = num;
-                        int PY6 = -20 + 42 * 2 + PY2;
-                        int CX4 = -30 + 25 * 2;
-                        int num11 = 20;
-                        int num12 = 39 + num11;
-                        win[num12].px = 1050 - (winc - 60 - CX4) * 17 + PX4;
-                        win[num12].py = 98 + PY6;
-                        if (win[num12].px < 560 + PX4)
+                        int dx = disy;
+                        int dy = -20 + 42 * 2 + disx;
+                        int wws = -30 + 25 * 2;
+                        int dis = 20;
+                        int u = 39 + dis;
+                        win[u].px = 1050 - (winc - 60 - wws) * 17 + dx;
+                        win[u].py = 98 + dy;
+                        if (win[u].px < 560 + dx)
                         {
-                            win[num12].px = 560 + PX4;
+                            win[u].px = 560 + dx;
                         }
-                        int num13 = stagescore.appletenn * (winc - 100 - CX4) / 20;
-                        if (num13 < 0)
+                        int num = stagescore.appletenn * (winc - 100 - wws) / 20;
+                        if (num < 0)
                         {
-                            num13 = 0;
+                            num = 0;
                         }
-                        else if (num13 > stagescore.appletenn)
+                        else if (num > stagescore.appletenn)
                         {
-                            num13 = stagescore.appletenn;
+                            num = stagescore.appletenn;
                         }
-                        if (num13 > 0 && num13 < stagescore.appletenn && winc % SPEED == 0)
+                        if (num > 0 && num < stagescore.appletenn && winc % SPEED == 0)
                         {
                             PlaySE(WCOIN1);
                         }
                     }
-                    int PX5 = num;
-                    int PY7 = -20 + 42 * 3 + PY2;
-                    int CX5 = -30 + 25 * 3;
-                    int num14 = 80;
-                    int num15 = 39 + num14 + 10;
-                    win[num15].px = 1050 - (winc - 60 - CX5) * 17 + PX5;
-                    win[num15].py = 98 + PY7;
-                    if (win[num15].px < 560 + PX5)
                     {
-                        win[num15].px = 560 + PX5;
+                        int dx = disy;
+                        int dy = -20 + 42 * 3 + disx;
+                        int wws = -30 + 25 * 3;
+                        int dis = 80;
+                        int u = 39 + dis + 10;
+                        win[u].px = 1050 - (winc - 60 - wws) * 17 + dx;
+                        win[u].py = 98 + dy;
+                        if (win[u].px < 560 + dx)
+                        {
+                            win[u].px = 560 + dx;
+                        }
+                        // The damage row has no count; it plays one hit sound on the frame its count
+                        // would have started (winc 145), and only if damage was taken.
+                        if (winc - 100 - wws == 0 && stagescore.damage > 0)
+                        {
+                            PlaySE(WDAMAGE);
+                        }
                     }
-                    // The damage row has no count; it plays one hit sound on the frame its count
-                    // would have started (winc 145), and only if damage was taken.
-                    if (winc - 100 - CX5 == 0 && stagescore.damage > 0)
                     {
-                        PlaySE(WDAMAGE);
-                    }
-                    int CX6 = -30 + 25 * 4;
-                    // The total counts over 50 frames, from winc 170 to 220.
-                    int num19 = stagescore.tenn * (winc - 100 - CX6) / 50;
-                    if (num19 < 0)
-                    {
-                        num19 = 0;
-                    }
-                    else if (num19 > stagescore.tenn)
-                    {
-                        num19 = stagescore.tenn;
-                    }
-                    if (num19 > 0 && num19 < stagescore.tenn && winc % SPEED == 0)
-                    {
-                        PlaySE(WCOIN1);
+                        int wws = -30 + 25 * 4;
+                        // The total counts over 50 frames, from winc 170 to 220.
+                        int num = stagescore.tenn * (winc - 100 - wws) / 50;
+                        if (num < 0)
+                        {
+                            num = 0;
+                        }
+                        else if (num > stagescore.tenn)
+                        {
+                            num = stagescore.tenn;
+                        }
+                        if (num > 0 && num < stagescore.tenn && winc % SPEED == 0)
+                        {
+                            PlaySE(WCOIN1);
+                        }
                     }
                     // A new best plays WCOIN2 once, 25 frames earlier on a perfect run, matching
                     // its shorter row timeline.
                     if (worldstage[presentstage].score < stagescore.tenn)
                     {
-                        const int YS = 290;
+                        const int ppx = 290;
                         if (PerfectFlag == 0)
                         {
-                            if (winc == 204 + YS)
+                            if (winc == 204 + ppx)
                             {
                                 PlaySE(WCOIN2);
                             }
                         }
-                        else if (winc == 179 + YS)
+                        else if (winc == 179 + ppx)
                         {
                             PlaySE(WCOIN2);
                         }
                     }
-                    int YS2 = 90;
-                    int num21 = 135 + YS2;
-                    // At winc 90 the gain over the stored best is fixed in scoresa; it is 0 when
-                    // the new score is not higher, so the meter sound at winc 225 plays only for a
-                    // real gain.
-                    if (winc == 0 + YS2)
                     {
-                        upw = 0;
-                        // Setscoreall is called here, after the stored best was compared above and
-                        // before scoresa is computed from it.
-                        Setscoreall();
-                        if (worldstage[presentstage].score < stagescore.tenn)
+                        int wws = 90;
+                        int pbwaittime = 135 + wws;
+                        // At winc 90 the gain over the stored best is fixed in scoresa; it is 0 when
+                        // the new score is not higher, so the meter sound at winc 225 plays only for a
+                        // real gain.
+                        if (winc == 0 + wws)
                         {
-                            scoresa = stagescore.tenn - worldstage[presentstage].score;
+                            upw = 0;
+                            // Setscoreall is called here, after the stored best was compared above and
+                            // before scoresa is computed from it.
+                            Setscoreall();
+                            if (worldstage[presentstage].score < stagescore.tenn)
+                            {
+                                scoresa = stagescore.tenn - worldstage[presentstage].score;
+                            }
+                            else
+                            {
+                                scoresa = 0;
+                            }
                         }
-                        else
+                        if (winc == pbwaittime && scoresa > 0)
                         {
-                            scoresa = 0;
+                            PlaySE(WMETERUP);
                         }
-                    }
-                    if (winc == num21 && scoresa > 0)
-                    {
-                        PlaySE(WMETERUP);
                     }
                 }
 
-                // num23 is local and starts at 0 every frame, so it carries a value only on the
+                // sdgr is local and starts at 0 every frame, so it carries a value only on the
                 // frames that assign it.
-                int num23 = 0;
+                int sdgr = 0;
                 if (WindowFlag2 == WDEAD)
                 {
                     if (winc == 1)
@@ -302,38 +308,38 @@ public static partial class g
                     if (winc == 1)
                     {
                         srnd = rand(8);
-                        num23 = 0;
+                        sdgr = 0;
                         if (srnd == 0)
                         {
-                            num23 = 0;
+                            sdgr = 0;
                         }
                         if (srnd == 1)
                         {
-                            num23 = 1;
+                            sdgr = 1;
                         }
                         if (srnd == 2)
                         {
-                            num23 = 2;
+                            sdgr = 2;
                         }
                         if (srnd == 3)
                         {
-                            num23 = 3;
+                            sdgr = 3;
                         }
                         if (srnd == 4)
                         {
-                            num23 = 0;
+                            sdgr = 0;
                         }
                         if (srnd == 5)
                         {
-                            num23 = 1;
+                            sdgr = 1;
                         }
                         if (srnd == 6)
                         {
-                            num23 = 2;
+                            sdgr = 2;
                         }
                         if (srnd == 7)
                         {
-                            num23 = 3;
+                            sdgr = 3;
                         }
                     }
                     if (winc == 60)
@@ -345,27 +351,27 @@ public static partial class g
                         GameoverVoice();
                         // The death count goes up exactly once per loss, at winc 70.
                         systemdata.dead++;
-                        // With jikimeter at 0 this remaps srnd to num23 on the frame it runs, but
+                        // With jikimeter at 0 this remaps srnd to sdgr on the frame it runs, but
                         // dgr is assigned only at winc 1, so this value is not stored.
                         if (jikimeter == 0)
                         {
                             if (srnd == 0)
                             {
-                                num23 = 0;
+                                sdgr = 0;
                             }
                             if (srnd == 1)
                             {
-                                num23 = 1;
+                                sdgr = 1;
                             }
                             if (srnd == 2)
                             {
-                                num23 = 0;
+                                sdgr = 0;
                             }
                         }
                     }
                     if (winc == 1)
                     {
-                        dgr = num23;
+                        dgr = sdgr;
                     }
                 }
             }

@@ -809,13 +809,13 @@ public static partial class g {
 		int c=0;
 		
 		int loc;
-		int flag2=0;
+		int orderflag=0;
 		int dropscore=0;
 		for(int i=0;i<rankdata.Length;i++){
-			if(flag2==0){
-				for(;flag2==0 && i<rankdata.Length;(i)++){
+			if(orderflag==0){
+				for(;orderflag==0 && i<rankdata.Length;i++){
 					if(rankdata[i].IndexOf ("\"orders\"")!=-1){
-						flag2=1;
+						orderflag=1;
 					}
 				}
 			}
