@@ -491,7 +491,7 @@ public partial class Monos : Obje
 
             if (shp > 0)
             {
-                maxhp = (int)(shp * 1);
+                maxhp = shp * 1;
                 hp = maxhp;
                 if (maxhp < 1)
                 {
@@ -589,7 +589,7 @@ public partial class Monos : Obje
         time2 = stime2;
         apx = apy = 0;
 
-        w = (float)sw;
+        w = sw;
         if (say == 0 && svw == 0)
         {
             speed = (float)sspeed * 1;
@@ -599,16 +599,16 @@ public partial class Monos : Obje
             speed = (float)sspeed * 1;
         }
 
-        a = (float)sa;
-        ax = (float)sax;
-        ay = (float)say;
-        vw = (float)svw;
+        a = sa;
+        ax = sax;
+        ay = say;
+        vw = svw;
         DType = SDType;
-        color = (int)scolor;
+        color = scolor;
         // w is an angle in degrees. Example: w=0 gives vx=speed, vy=0; w=90 gives vx≈0, vy=speed.
         vx = (float)Mathf.Cos((float)((w * g.PAI) / 180.0f)) * speed;
         vy = (float)Mathf.Sin((float)((w * g.PAI) / 180.0f)) * speed;
-        ctime = (float)0.0f;
+        ctime = 0.0f;
 
         blocknum = -1;
         HitStopFlag = g.FALSECHAR;

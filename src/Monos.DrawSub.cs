@@ -783,7 +783,7 @@ public partial class Monos : Obje {
 			    {
 	  	  	      // Alpha goes below 0 once t-tr1 reaches about 15, so a tr2-tr1 gap larger than
 	  	  	      // that leaves the block fully transparent near the end of its cycle.
-	  	  	      g.renderer[thisnum].color = new Color(1,1,1,(float)1 - ( (((float)((timemeter+ttime2)%tr2))-(float)tr1 )*0.07f) );
+	  	  	      g.renderer[thisnum].color = new Color(1,1,1,1 - ( (((float)((timemeter+ttime2)%tr2))-tr1 )*0.07f) );
 			    }
 
 			    DrawSprite(donex,doney);
@@ -833,7 +833,7 @@ public partial class Monos : Obje {
 								g.renderer[thisnum].color=new Color(1,1,1,(float)(16-(timemeter-100))/16);
 							}
 							else{
-								g.renderer[thisnum].color=new Color(1,1,1,(float)(1));
+								g.renderer[thisnum].color=new Color(1,1,1,1);
 							}
 						}
 
@@ -987,7 +987,7 @@ public partial class Monos : Obje {
 				animp=(timemeter /2)%16;
 
 				if(timemeter>=(zx)){
-					g.renderer[thisnum].color=new Color(1,1,1,((float)10-(float)(timemeter-(zx)))/10f );
+					g.renderer[thisnum].color=new Color(1,1,1,(10-(timemeter-(zx)))/10f );
 				}
 				else{
 					g.renderer[thisnum].color=new Color(1,1,1,1);
@@ -1008,8 +1008,8 @@ public partial class Monos : Obje {
 
 					//イビツな円形
 					animp=(int)((4.0f) + 4.0f
-									*(float)dmeter/8f
-									* Mathf.Cos((float)(16-dmeter)*0.6f));
+									*dmeter/8f
+									* Mathf.Cos((16-dmeter)*0.6f));
 
 					if(animp>7)
 						animp=7;

@@ -59,22 +59,22 @@ public static partial class g{
         // The marker search runs only on the single frame where stagetime equals 3. Drawing starts
         // at stagetime > 4, so setdownpoint is always filled before it is read.
         if(stagetime==3){
-            int num2 = 0;
+            int setcount = 0;
             setdownpoint[0] = -1;
             setdownpoint[1] = -1;
             setdownpoint[2] = -1;
             // This collects at most three markers for the current stage, in array order. Any slot
             // left unfilled stays -1, and the drawing loop below skips it.
-            for(int k2 = 0;k2<MAX_DOWNPOINT && num2<3;k2++){
+            for(int k2 = 0;k2<MAX_DOWNPOINT && setcount<3;k2++){
                 // The stage code is packed into the decimal digits of the marker value. The
                 // ten-thousands digit is the world and the thousands digit is the stage, both
                 // 1-based, and they map to presentstage as (world-1)*10 + (stage-1). For example,
                 // 23450 gives world 2, stage 3, so presentstage 12.
                 if(presentstage == ((downpoint[k2] / 10000 % 10 - 1)*10 + downpoint[k2] / 1000 % 10 - 1)){
-                    setdownpoint[num2] = k2;
-                    gttxt[num2].text = dpname[k2];
-                    num2++;
-                    if(num2 >= 3) break;
+                    setdownpoint[setcount] = k2;
+                    gttxt[setcount].text = dpname[k2];
+                    setcount++;
+                    if(setcount >= 3) break;
                 }
             }   
         }    
@@ -230,7 +230,7 @@ public static partial class g{
                 if(bossstartmeter2 < 0) bossstartmeter2 = 0;
                 // This is the displayed value only. After the intro, bosshp is taken from the boss
                 // object again.
-                bosshp = (int)(bossmaxhp * ((float)bossstartmeter2/50f));
+                bosshp = (int)(bossmaxhp * (bossstartmeter2/50f));
                 if(bossstartmeter2 > 0 && bossstartmeter2 % 6 == 2){
                     PlaySE(WBOSSUP);
                 }
@@ -337,7 +337,7 @@ public static partial class g{
 
             
             // The penalty is taken from the score that was just recalculated.
-            stagescore.score = (int)(stagescore.score - (stagescore.damage*100));
+            stagescore.score = stagescore.score - (stagescore.damage*100);
             if(stagescore.score < 0) stagescore.score = 0;
 
             drawNumber(stagescore.score, x2 + dx*4 ,(int)dyi,6,5);

@@ -173,9 +173,9 @@ public static partial class g
         for (int i = 0; i < 10; i++)
             for (int j = 0; j < 10; j++)
             {
-                s = string.Empty + (int)(i * 10 + j);
+                s = string.Empty + (i * 10 + j);
                 worldstage[i * 10 + j].score = PlayerPrefs.GetInt(s);
-                s = "c" + (int)(i * 10 + j);
+                s = "c" + (i * 10 + j);
                 worldstage[i * 10 + j].ClearFlag = PlayerPrefs.GetInt(s);
             }
         for (int i = 0; i < 8; i++)
@@ -259,7 +259,7 @@ public static partial class g
         worldboss[6].standanim = 8;
         SetWorldBoss(7, (int)(fx / 2 + 245 * wffx), 370, 7, 4500, 3500);
         worldboss[7].standanim = 14;
-        SetWorldBoss(8, (int)(fx / 2), 480, 7, 5000, 4000);
+        SetWorldBoss(8, fx / 2, 480, 7, 5000, 4000);
         worldboss[8].standanim = 8;
         SetWorldBoss(9, (int)(fx / 2 + 230 * wffx), 0, 7, 4000, 3500);
         worldboss[9].standanim = 0;

@@ -752,7 +752,7 @@ public static partial class g {
 			y = MAP_WIDTH - 1;
 	    if(x >= MAP_WIDTH || y >= MAP_HEIGHT || x < 0 || y < 0)
 			return 0;
-		return (int)MapData[y,x];
+		return MapData[y,x];
 	}
 	/// <summary>
 	/// Turns off all objects, both backgrounds and the player, and hides the sea.

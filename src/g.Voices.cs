@@ -17,17 +17,17 @@ public static partial class g {
         sprite[GFONT] = Resources.LoadAll<Sprite>("window/font");
         // Items are scattered across an 854 x 480 area centred on the origin: x in -427..427, y in
         // -240..240.
-        for (int num = 0; num < MAX_MONO; num++) {
-            mono[num] = new Monos();
-            mono[num].px = Random.value * 854f - 427f;
-            mono[num].py = Random.value * 480f - 240f;
-            mono[num].OnFlag = TRUE;
-            mono[num].thisnum = num;
+        for (int i = 0; i < MAX_MONO; i++) {
+            mono[i] = new Monos();
+            mono[i].px = Random.value * 854f - 427f;
+            mono[i].py = Random.value * 480f - 240f;
+            mono[i].OnFlag = TRUE;
+            mono[i].thisnum = i;
         }
-        for (int num2 = 0; num2 < MAX_WIN; num2++) {
-            win[num2] = new Monos();
-            win[num2].OnFlag = TRUE;
-            win[num2].thisnum = num2;
+        for (int i = 0; i < MAX_WIN; i++) {
+            win[i] = new Monos();
+            win[i].OnFlag = TRUE;
+            win[i].thisnum = i;
         }
         for (int j = 0; j < MAX_BG; j++) {
             bg[j] = new Monos();
@@ -42,7 +42,7 @@ public static partial class g {
         sea.thisnum = 0;
         // Scale from the 854-unit design width to the width in fx. For example, fx = 1708 gives
         // ffx = 2.0 and wffx = 2.668.
-        ffx = (float)fx / 854f;
+        ffx = fx / 854f;
         wffx = ffx * 1.334f;
         WindowFlag = WLOGO;
         WindowFlag2 = '\0';
