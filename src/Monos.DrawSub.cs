@@ -360,7 +360,7 @@ public partial class Monos : Obje {
 				else{
 
 					if(px-g.MapX>0-sx/4 && px-g.MapX<g.fx+sx/4 &&
-						py>0 && py<480){
+						py>0 && py<g.fy){
 						g.DarkFlag=1;
 					}
 
@@ -519,9 +519,9 @@ public partial class Monos : Obje {
 					sd=1;
 				}
 
-				// On lit ticks the sprite is drawn as GAPPLEA, and gr is restored at once so later
-				// frames still see GAPPLEB; drawn stops the generic DrawSprite from drawing it a
-				// second time.
+				// Outside the lit ticks (sd!=0) the sprite is drawn as GAPPLEA, and gr is restored at
+				// once so later frames still see GAPPLEB; drawn stops the generic DrawSprite from drawing
+				// it a second time.
 				if(sd!=0){
 					gr=g.GAPPLEA;
 					DrawSprite();
@@ -1072,10 +1072,10 @@ public partial class Monos : Obje {
 			//エフェクト変更
 			else{
 				//蒸発中
-				bool temp=gr>=g.GBURNERA && gr<=g.GINAZUMA2B;
+				bool dotateflag=gr>=g.GBURNERA && gr<=g.GINAZUMA2B;
 				// OnFlag 5 means fading out: eatmax2 raises transparency by 0.1 per tick;
 				// otherwise eatmax1 fades the object in by the same step.
-				if(temp){
+				if(dotateflag){
 					if(OnFlag!=5){
 						eatmax1=eatmax1+1;
 						eatmax2=0;
@@ -1087,7 +1087,7 @@ public partial class Monos : Obje {
 				}
 
 				//通常魚透明度とダメージ魚赤色表示
-				if(temp){
+				if(dotateflag){
 					if(OnFlag==5 ){
 						g.renderer[thisnum].color=new Color(1,1,1,1.0f-(eatmax2/10.0f));
 					}else{

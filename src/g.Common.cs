@@ -105,8 +105,7 @@ public static partial class g
 				if (presentstage % 10 == 4) { }//反転ステージ
 				else if (presentstage % 10 >= 3)//ボス・ワープステージ
 				{
-					// Gives voice indices 7..12, separate from the 1..8 range used on normal
-					// stages.
+					// Gives voice indices 7..12; normal stages use 1..8, so 7 and 8 are shared.
 					rnd = (6 + rand(6)) + 1;
 					PlayVoicet(VSTART, rnd);
 				}
@@ -248,11 +247,11 @@ public static partial class g
 
 		// The file stores the map column by column, so the outer loop runs over width; field order
 		// below must match the file byte for byte.
-		for (int a = 0; a < MAP_WIDTH; a++)
+		for (int x = 0; x < MAP_WIDTH; x++)
 		{
-			for (int l = 0; l < MAP_HEIGHT; l++)
+			for (int y = 0; y < MAP_HEIGHT; y++)
 			{
-				MapData[l, a] = br1.ReadChar();
+				MapData[y, x] = br1.ReadChar();
 			}
 		}
 		stageback[presentstage] = br1.ReadInt32();
@@ -424,11 +423,11 @@ public static partial class g
 		// Stages whose index mod 5 is 3 or 4 are pulled left on wider screens.
 		if (stage % 5 >= 3)
 		{
-			if (fx >= 854)
+			if (fx >= wfx)
 			{
 				worldstage[stage].px -= 84;
 			}
-			else if (fx >= 720)
+			else if (fx >= swfx)
 			{
 				worldstage[stage].px -= 36;
 			}

@@ -469,222 +469,222 @@ public static partial class g
         // From here on, tcold1 and tcolb1 are written by hand and sized on their own, not from the
         // sprite size. A box can be larger than its sprite: GEFBOMB is 64x64 but its tcold1 box
         // spans 144.
-        int q2 = GJSHOT;
-        Setsxy(q2, 32, 32);
-        tcold1[q2].px1 = -8;
-        tcold1[q2].px2 = 8;
-        tcold1[q2].py1 = -8;
-        tcold1[q2].py2 = 8;
-        tcolb1[q2].px1 = -8;
-        tcolb1[q2].px2 = 8;
-        tcolb1[q2].py1 = -8;
-        tcolb1[q2].py2 = 8;
+        int gr = GJSHOT;
+        Setsxy(gr, 32, 32);
+        tcold1[gr].px1 = -8;
+        tcold1[gr].px2 = 8;
+        tcold1[gr].py1 = -8;
+        tcold1[gr].py2 = 8;
+        tcolb1[gr].px1 = -8;
+        tcolb1[gr].px2 = 8;
+        tcolb1[gr].py1 = -8;
+        tcolb1[gr].py2 = 8;
 
-        q2 = GEFBOMB;
-        Setsxy(q2, 64, 64);
-        tcold1[q2].px1 = -72;
-        tcold1[q2].px2 = 72;
-        tcold1[q2].py1 = -72;
-        tcold1[q2].py2 = 72;
-        tcolb1[q2].px1 = -48;
-        tcolb1[q2].px2 = 48;
-        tcolb1[q2].py1 = -66;
-        tcolb1[q2].py2 = 66;
+        gr = GEFBOMB;
+        Setsxy(gr, 64, 64);
+        tcold1[gr].px1 = -72;
+        tcold1[gr].px2 = 72;
+        tcold1[gr].py1 = -72;
+        tcold1[gr].py2 = 72;
+        tcolb1[gr].px1 = -48;
+        tcolb1[gr].px2 = 48;
+        tcolb1[gr].py1 = -66;
+        tcolb1[gr].py2 = 66;
 
-        q2 = GTAMAA; //亀の子
-        Setsxy(q2, 32, 32);
-        tcold1[q2].px1 = -6; tcold1[q2].px2 = 6;
-        tcold1[q2].py1 = -6; tcold1[q2].py2 = 6;
-        tcolb1[q2].px1 = -6; tcolb1[q2].px2 = 6;
-        tcolb1[q2].py1 = -6; tcolb1[q2].py2 = 6;
-        q2 = GTAMAB; //ワンワン
-        Setsxy(q2, 32, 32);
-        tcold1[q2].px1 = -7; tcold1[q2].px2 = 7;
-        tcold1[q2].py1 = -7; tcold1[q2].py2 = 7;
-        tcolb1[q2].px1 = -7; tcolb1[q2].px2 = 7;
-        tcolb1[q2].py1 = -7; tcolb1[q2].py2 = 7;
-        q2 = GTAMABOMB;
-        Setsxy(q2, 64, 64);
-        tcold1[q2].px1 = -15; tcold1[q2].px2 = 15;
-        tcold1[q2].py1 = -15; tcold1[q2].py2 = 15;
-        tcolb1[q2].px1 = -15; tcolb1[q2].px2 = 15;
-        tcolb1[q2].py1 = -15; tcolb1[q2].py2 = 15;
-        q2 = GTAMABS;
-        Setsxy(q2, 64, 64);
-        tcold1[q2].px1 = -14; tcold1[q2].px2 = 14;
-        tcold1[q2].py1 = -14; tcold1[q2].py2 = 14;
-        tcolb1[q2].px1 = -11; tcolb1[q2].px2 = 11;
-        tcolb1[q2].py1 = -11; tcolb1[q2].py2 = 11;
-        q2 = GTAMAC; //サラマンダ
-        Setsxy(q2, 32, 32);
-        tcold1[q2].px1 = -7; tcold1[q2].px2 = 7;
-        tcold1[q2].py1 = -7; tcold1[q2].py2 = 7;
-        tcolb1[q2].px1 = -7; tcolb1[q2].px2 = 7;
-        tcolb1[q2].py1 = -7; tcolb1[q2].py2 = 7;
-        q2 = GTAMACB;
-        Setsxy(q2, 48, 48);
-        tcold1[q2].px1 = -20; tcold1[q2].px2 = 20;
-        tcold1[q2].py1 = -20; tcold1[q2].py2 = 20;
-        tcolb1[q2].px1 = -11; tcolb1[q2].px2 = 11;
-        tcolb1[q2].py1 = -11; tcolb1[q2].py2 = 11;
-        q2 = GTAMAD; //土管
-        Setsxy(q2, 96, 96);
-        tcold1[q2].px1 = -16; tcold1[q2].px2 = 16;
-        tcold1[q2].py1 = -16; tcold1[q2].py2 = 16;
-        tcolb1[q2].px1 = -16; tcolb1[q2].px2 = 16;
-        tcolb1[q2].py1 = -16; tcolb1[q2].py2 = 16;
-        q2 = GTAMAE; //オオクラゲ
-        Setsxy(q2, 80, 64);
-        tcold1[q2].px1 = -11; tcold1[q2].px2 = 11;
-        tcold1[q2].py1 = -8; tcold1[q2].py2 = 8;
-        tcolb1[q2].px1 = -11; tcolb1[q2].px2 = 11;
-        tcolb1[q2].py1 = -8; tcolb1[q2].py2 = 8;
-        q2 = GTAMAEC;
-        Setsxy(q2, 64, 64);
-        tcold1[q2].px1 = -44; tcold1[q2].px2 = 44;
-        tcold1[q2].py1 = -44; tcold1[q2].py2 = 44;
-        tcolb1[q2].px1 = -28; tcolb1[q2].px2 = 28;
-        tcolb1[q2].py1 = -28; tcolb1[q2].py2 = 28;
-        q2 = GTAMAF; //キラー
-        Setsxy(q2, 32, 32);
-        tcold1[q2].px1 = -8; tcold1[q2].px2 = 8;
-        tcold1[q2].py1 = -8; tcold1[q2].py2 = 8;
-        tcolb1[q2].px1 = -8; tcolb1[q2].px2 = 8;
-        tcolb1[q2].py1 = -8; tcolb1[q2].py2 = 8;
-        q2 = GTAMAG; //キラーG
-        Setsxy(q2, 128, 128);
-        tcold1[q2].px1 = -18; tcold1[q2].px2 = 18;
-        tcold1[q2].py1 = -18; tcold1[q2].py2 = 18;
-        tcolb1[q2].px1 = -18; tcolb1[q2].px2 = 18;
-        tcolb1[q2].py1 = -18; tcolb1[q2].py2 = 18;
-        q2 = GTAMAHD; //トゲゾー
-        Setsxy(q2, 64, 64);
-        tcold1[q2].px1 = -24; tcold1[q2].px2 = 24;
-        tcold1[q2].py1 = -24; tcold1[q2].py2 = 24;
-        tcolb1[q2].px1 = -42; tcolb1[q2].px2 = 42;
-        tcolb1[q2].py1 = -42; tcolb1[q2].py2 = 42;
-        q2 = GTAMAJC;//カメゾー
-        Setsxy(q2, 64, 32);
-        tcold1[q2].px1 = -24; tcold1[q2].px2 = 24;
-        tcold1[q2].py1 = -12; tcold1[q2].py2 = 12;
-        tcolb1[q2].px1 = -21; tcolb1[q2].px2 = 21;
-        tcolb1[q2].py1 = -10.5f; tcolb1[q2].py2 = 10.5f;
-        q2 = GTAMAURV; //ポンフ
-        Setsxy(q2, 32, 32);
-        tcold1[q2].px1 = -8; tcold1[q2].px2 = 8;
-        tcold1[q2].py1 = -8; tcold1[q2].py2 = 8;
-        tcolb1[q2].px1 = -7; tcolb1[q2].px2 = 7;
-        tcolb1[q2].py1 = -7; tcolb1[q2].py2 = 7;
+        gr = GTAMAA; //亀の子
+        Setsxy(gr, 32, 32);
+        tcold1[gr].px1 = -6; tcold1[gr].px2 = 6;
+        tcold1[gr].py1 = -6; tcold1[gr].py2 = 6;
+        tcolb1[gr].px1 = -6; tcolb1[gr].px2 = 6;
+        tcolb1[gr].py1 = -6; tcolb1[gr].py2 = 6;
+        gr = GTAMAB; //ワンワン
+        Setsxy(gr, 32, 32);
+        tcold1[gr].px1 = -7; tcold1[gr].px2 = 7;
+        tcold1[gr].py1 = -7; tcold1[gr].py2 = 7;
+        tcolb1[gr].px1 = -7; tcolb1[gr].px2 = 7;
+        tcolb1[gr].py1 = -7; tcolb1[gr].py2 = 7;
+        gr = GTAMABOMB;
+        Setsxy(gr, 64, 64);
+        tcold1[gr].px1 = -15; tcold1[gr].px2 = 15;
+        tcold1[gr].py1 = -15; tcold1[gr].py2 = 15;
+        tcolb1[gr].px1 = -15; tcolb1[gr].px2 = 15;
+        tcolb1[gr].py1 = -15; tcolb1[gr].py2 = 15;
+        gr = GTAMABS;
+        Setsxy(gr, 64, 64);
+        tcold1[gr].px1 = -14; tcold1[gr].px2 = 14;
+        tcold1[gr].py1 = -14; tcold1[gr].py2 = 14;
+        tcolb1[gr].px1 = -11; tcolb1[gr].px2 = 11;
+        tcolb1[gr].py1 = -11; tcolb1[gr].py2 = 11;
+        gr = GTAMAC; //サラマンダ
+        Setsxy(gr, 32, 32);
+        tcold1[gr].px1 = -7; tcold1[gr].px2 = 7;
+        tcold1[gr].py1 = -7; tcold1[gr].py2 = 7;
+        tcolb1[gr].px1 = -7; tcolb1[gr].px2 = 7;
+        tcolb1[gr].py1 = -7; tcolb1[gr].py2 = 7;
+        gr = GTAMACB;
+        Setsxy(gr, 48, 48);
+        tcold1[gr].px1 = -20; tcold1[gr].px2 = 20;
+        tcold1[gr].py1 = -20; tcold1[gr].py2 = 20;
+        tcolb1[gr].px1 = -11; tcolb1[gr].px2 = 11;
+        tcolb1[gr].py1 = -11; tcolb1[gr].py2 = 11;
+        gr = GTAMAD; //土管
+        Setsxy(gr, 96, 96);
+        tcold1[gr].px1 = -16; tcold1[gr].px2 = 16;
+        tcold1[gr].py1 = -16; tcold1[gr].py2 = 16;
+        tcolb1[gr].px1 = -16; tcolb1[gr].px2 = 16;
+        tcolb1[gr].py1 = -16; tcolb1[gr].py2 = 16;
+        gr = GTAMAE; //オオクラゲ
+        Setsxy(gr, 80, 64);
+        tcold1[gr].px1 = -11; tcold1[gr].px2 = 11;
+        tcold1[gr].py1 = -8; tcold1[gr].py2 = 8;
+        tcolb1[gr].px1 = -11; tcolb1[gr].px2 = 11;
+        tcolb1[gr].py1 = -8; tcolb1[gr].py2 = 8;
+        gr = GTAMAEC;
+        Setsxy(gr, 64, 64);
+        tcold1[gr].px1 = -44; tcold1[gr].px2 = 44;
+        tcold1[gr].py1 = -44; tcold1[gr].py2 = 44;
+        tcolb1[gr].px1 = -28; tcolb1[gr].px2 = 28;
+        tcolb1[gr].py1 = -28; tcolb1[gr].py2 = 28;
+        gr = GTAMAF; //キラー
+        Setsxy(gr, 32, 32);
+        tcold1[gr].px1 = -8; tcold1[gr].px2 = 8;
+        tcold1[gr].py1 = -8; tcold1[gr].py2 = 8;
+        tcolb1[gr].px1 = -8; tcolb1[gr].px2 = 8;
+        tcolb1[gr].py1 = -8; tcolb1[gr].py2 = 8;
+        gr = GTAMAG; //キラーG
+        Setsxy(gr, 128, 128);
+        tcold1[gr].px1 = -18; tcold1[gr].px2 = 18;
+        tcold1[gr].py1 = -18; tcold1[gr].py2 = 18;
+        tcolb1[gr].px1 = -18; tcolb1[gr].px2 = 18;
+        tcolb1[gr].py1 = -18; tcolb1[gr].py2 = 18;
+        gr = GTAMAHD; //トゲゾー
+        Setsxy(gr, 64, 64);
+        tcold1[gr].px1 = -24; tcold1[gr].px2 = 24;
+        tcold1[gr].py1 = -24; tcold1[gr].py2 = 24;
+        tcolb1[gr].px1 = -42; tcolb1[gr].px2 = 42;
+        tcolb1[gr].py1 = -42; tcolb1[gr].py2 = 42;
+        gr = GTAMAJC;//カメゾー
+        Setsxy(gr, 64, 32);
+        tcold1[gr].px1 = -24; tcold1[gr].px2 = 24;
+        tcold1[gr].py1 = -12; tcold1[gr].py2 = 12;
+        tcolb1[gr].px1 = -21; tcolb1[gr].px2 = 21;
+        tcolb1[gr].py1 = -10.5f; tcolb1[gr].py2 = 10.5f;
+        gr = GTAMAURV; //ポンフ
+        Setsxy(gr, 32, 32);
+        tcold1[gr].px1 = -8; tcold1[gr].px2 = 8;
+        tcold1[gr].py1 = -8; tcold1[gr].py2 = 8;
+        tcolb1[gr].px1 = -7; tcolb1[gr].px2 = 7;
+        tcolb1[gr].py1 = -7; tcolb1[gr].py2 = 7;
 
 
         // Burners A and B mirror each other along x (-24..64 and -64..24). C and D do the same
         // along y. The box is offset toward one end of the 128-long sprite, not centred on it.
-        q2 = GBURNERA; //バーナー
-        Setsxy(q2, 128, 32);
-        tcold1[q2].px1 = -24; tcold1[q2].px2 = 64;
-        tcold1[q2].py1 = -5; tcold1[q2].py2 = 5;
-        tcolb1[q2].px1 = -24; tcolb1[q2].px2 = 64;
-        tcolb1[q2].py1 = -5; tcolb1[q2].py2 = 5;
-        q2 = GBURNERB; //バーナー
-        Setsxy(q2, 128, 32);
-        tcold1[q2].px1 = -64; tcold1[q2].px2 = 24;
-        tcold1[q2].py1 = -5; tcold1[q2].py2 = 5;
-        tcolb1[q2].px1 = -64; tcolb1[q2].px2 = 24;
-        tcolb1[q2].py1 = -5; tcolb1[q2].py2 = 5;
-        q2 = GBURNERC;
-        Setsxy(q2, 32, 128);
-        tcold1[q2].px1 = -5; tcold1[q2].px2 = 5;
-        tcold1[q2].py1 = -24; tcold1[q2].py2 = 64;
-        tcolb1[q2].px1 = -5; tcolb1[q2].px2 = 5;
-        tcolb1[q2].py1 = -24; tcolb1[q2].py2 = 64;
-        q2 = GBURNERD;
-        Setsxy(q2, 32, 128);
-        tcold1[q2].px1 = -5; tcold1[q2].px2 = 5;
-        tcold1[q2].py1 = -64; tcold1[q2].py2 = 24;
-        tcolb1[q2].px1 = -5; tcolb1[q2].px2 = 5;
-        tcolb1[q2].py1 = -64; tcolb1[q2].py2 = 24;
+        gr = GBURNERA; //バーナー
+        Setsxy(gr, 128, 32);
+        tcold1[gr].px1 = -24; tcold1[gr].px2 = 64;
+        tcold1[gr].py1 = -5; tcold1[gr].py2 = 5;
+        tcolb1[gr].px1 = -24; tcolb1[gr].px2 = 64;
+        tcolb1[gr].py1 = -5; tcolb1[gr].py2 = 5;
+        gr = GBURNERB; //バーナー
+        Setsxy(gr, 128, 32);
+        tcold1[gr].px1 = -64; tcold1[gr].px2 = 24;
+        tcold1[gr].py1 = -5; tcold1[gr].py2 = 5;
+        tcolb1[gr].px1 = -64; tcolb1[gr].px2 = 24;
+        tcolb1[gr].py1 = -5; tcolb1[gr].py2 = 5;
+        gr = GBURNERC;
+        Setsxy(gr, 32, 128);
+        tcold1[gr].px1 = -5; tcold1[gr].px2 = 5;
+        tcold1[gr].py1 = -24; tcold1[gr].py2 = 64;
+        tcolb1[gr].px1 = -5; tcolb1[gr].px2 = 5;
+        tcolb1[gr].py1 = -24; tcolb1[gr].py2 = 64;
+        gr = GBURNERD;
+        Setsxy(gr, 32, 128);
+        tcold1[gr].px1 = -5; tcold1[gr].px2 = 5;
+        tcold1[gr].py1 = -64; tcold1[gr].py2 = 24;
+        tcolb1[gr].px1 = -5; tcolb1[gr].px2 = 5;
+        tcolb1[gr].py1 = -64; tcolb1[gr].py2 = 24;
 
-        q2 = GINAZUMA1A; //雷
-        Setsxy(q2, 256, 32);
-        tcold1[q2].px1 = -128; tcold1[q2].px2 = 128;
-        tcold1[q2].py1 = -4; tcold1[q2].py2 = 4;
-        tcolb1[q2].px1 = -128; tcolb1[q2].px2 = 128;
-        tcolb1[q2].py1 = -4; tcolb1[q2].py2 = 4;
-        q2 = GINAZUMA1B;
-        Setsxy(q2, 32, 256);
-        tcold1[q2].px1 = -4; tcold1[q2].px2 = 4;
-        tcold1[q2].py1 = -128; tcold1[q2].py2 = 128;
-        tcolb1[q2].px1 = -4; tcolb1[q2].px2 = 4;
-        tcolb1[q2].py1 = -128; tcolb1[q2].py2 = 128;
-        q2 = GINAZUMA2A; //雷
-        Setsxy(q2, 128, 32);
-        tcold1[q2].px1 = -64; tcold1[q2].px2 = 64;
-        tcold1[q2].py1 = -4; tcold1[q2].py2 = 4;
-        tcolb1[q2].px1 = -64; tcolb1[q2].px2 = 64;
-        tcolb1[q2].py1 = -4; tcolb1[q2].py2 = 4;
-        q2 = GINAZUMA2B;
-        Setsxy(q2, 32, 128);
-        tcold1[q2].px1 = -4; tcold1[q2].px2 = 4;
-        tcold1[q2].py1 = -64; tcold1[q2].py2 = 64;
-        tcolb1[q2].px1 = -6; tcolb1[q2].px2 = 6;
-        tcolb1[q2].py1 = -64; tcolb1[q2].py2 = 64;
+        gr = GINAZUMA1A; //雷
+        Setsxy(gr, 256, 32);
+        tcold1[gr].px1 = -128; tcold1[gr].px2 = 128;
+        tcold1[gr].py1 = -4; tcold1[gr].py2 = 4;
+        tcolb1[gr].px1 = -128; tcolb1[gr].px2 = 128;
+        tcolb1[gr].py1 = -4; tcolb1[gr].py2 = 4;
+        gr = GINAZUMA1B;
+        Setsxy(gr, 32, 256);
+        tcold1[gr].px1 = -4; tcold1[gr].px2 = 4;
+        tcold1[gr].py1 = -128; tcold1[gr].py2 = 128;
+        tcolb1[gr].px1 = -4; tcolb1[gr].px2 = 4;
+        tcolb1[gr].py1 = -128; tcolb1[gr].py2 = 128;
+        gr = GINAZUMA2A; //雷
+        Setsxy(gr, 128, 32);
+        tcold1[gr].px1 = -64; tcold1[gr].px2 = 64;
+        tcold1[gr].py1 = -4; tcold1[gr].py2 = 4;
+        tcolb1[gr].px1 = -64; tcolb1[gr].px2 = 64;
+        tcolb1[gr].py1 = -4; tcolb1[gr].py2 = 4;
+        gr = GINAZUMA2B;
+        Setsxy(gr, 32, 128);
+        tcold1[gr].px1 = -4; tcold1[gr].px2 = 4;
+        tcold1[gr].py1 = -64; tcold1[gr].py2 = 64;
+        tcolb1[gr].px1 = -6; tcolb1[gr].px2 = 6;
+        tcolb1[gr].py1 = -64; tcolb1[gr].py2 = 64;
 
-        q2 = GZAKOMALLE1; //ザッコ(横)
-        Setsxy(q2, 64, 64);
-        tcold1[q2].px1 = -3; tcold1[q2].px2 = 3;
-        tcold1[q2].py1 = -10; tcold1[q2].py2 = 10;
-        tcolb1[q2].px1 = -3; tcolb1[q2].px2 = 3;
-        tcolb1[q2].py1 = -10; tcolb1[q2].py2 = 10;
-        q2 = GZAKOMALLE2; //ザッコ(横)
-        Setsxy(q2, 64, 64);
-        tcold1[q2].px1 = -3; tcold1[q2].px2 = 3;
-        tcold1[q2].py1 = -10; tcold1[q2].py2 = 10;
-        tcolb1[q2].px1 = -3; tcolb1[q2].px2 = 3;
-        tcolb1[q2].py1 = -10; tcolb1[q2].py2 = 10;
-        q2 = GZAKOMALLE3; //ザッコ(縦)
-        Setsxy(q2, 64, 64);
-        tcold1[q2].px1 = -10; tcold1[q2].px2 = 10;
-        tcold1[q2].py1 = -3; tcold1[q2].py2 = 3;
-        tcolb1[q2].px1 = -10; tcolb1[q2].px2 = 10;
-        tcolb1[q2].py1 = -3; tcolb1[q2].py2 = 3;
-        q2 = GZAKOMALLE4; //ザッコ(縦)
-        Setsxy(q2, 64, 64);
-        tcold1[q2].px1 = -10; tcold1[q2].px2 = 10;
-        tcold1[q2].py1 = -3; tcold1[q2].py2 = 3;
-        tcolb1[q2].px1 = -10; tcolb1[q2].px2 = 10;
-        tcolb1[q2].py1 = -3; tcolb1[q2].py2 = 3;
+        gr = GZAKOMALLE1; //ザッコ(横)
+        Setsxy(gr, 64, 64);
+        tcold1[gr].px1 = -3; tcold1[gr].px2 = 3;
+        tcold1[gr].py1 = -10; tcold1[gr].py2 = 10;
+        tcolb1[gr].px1 = -3; tcolb1[gr].px2 = 3;
+        tcolb1[gr].py1 = -10; tcolb1[gr].py2 = 10;
+        gr = GZAKOMALLE2; //ザッコ(横)
+        Setsxy(gr, 64, 64);
+        tcold1[gr].px1 = -3; tcold1[gr].px2 = 3;
+        tcold1[gr].py1 = -10; tcold1[gr].py2 = 10;
+        tcolb1[gr].px1 = -3; tcolb1[gr].px2 = 3;
+        tcolb1[gr].py1 = -10; tcolb1[gr].py2 = 10;
+        gr = GZAKOMALLE3; //ザッコ(縦)
+        Setsxy(gr, 64, 64);
+        tcold1[gr].px1 = -10; tcold1[gr].px2 = 10;
+        tcold1[gr].py1 = -3; tcold1[gr].py2 = 3;
+        tcolb1[gr].px1 = -10; tcolb1[gr].px2 = 10;
+        tcolb1[gr].py1 = -3; tcolb1[gr].py2 = 3;
+        gr = GZAKOMALLE4; //ザッコ(縦)
+        Setsxy(gr, 64, 64);
+        tcold1[gr].px1 = -10; tcold1[gr].px2 = 10;
+        tcold1[gr].py1 = -3; tcold1[gr].py2 = 3;
+        tcolb1[gr].px1 = -10; tcolb1[gr].px2 = 10;
+        tcolb1[gr].py1 = -3; tcolb1[gr].py2 = 3;
 
         //media and item
-        q2 = GMEDIA;
-        Setsxy(q2, 32, 32);
-        tcold1[q2].px1 = -14;
-        tcold1[q2].px2 = 14;
-        tcold1[q2].py1 = -10;
-        tcold1[q2].py2 = 10;
-        tcolb1[q2].px1 = -14;
-        tcolb1[q2].px2 = 14;
-        tcolb1[q2].py1 = -10;
-        tcolb1[q2].py2 = 10;
-        q2 = GUKANN;
-        Setsxy(q2, 32, 32);
-        tcold1[q2].px1 = -13;
-        tcold1[q2].px2 = 13;
-        tcold1[q2].py1 = -13;
-        tcold1[q2].py2 = 13;
-        tcolb1[q2].px1 = -13;
-        tcolb1[q2].px2 = 13;
-        tcolb1[q2].py1 = -13;
-        tcolb1[q2].py2 = 13;
-        q2 = GLIFEUP;
-        Setsxy(q2, 32, 32);
-        tcold1[q2].px1 = -14;
-        tcold1[q2].px2 = 14;
-        tcold1[q2].py1 = -10;
-        tcold1[q2].py2 = 10;
-        tcolb1[q2].px1 = -14;
-        tcolb1[q2].px2 = 14;
-        tcolb1[q2].py1 = -10;
-        tcolb1[q2].py2 = 10;
+        gr = GMEDIA;
+        Setsxy(gr, 32, 32);
+        tcold1[gr].px1 = -14;
+        tcold1[gr].px2 = 14;
+        tcold1[gr].py1 = -10;
+        tcold1[gr].py2 = 10;
+        tcolb1[gr].px1 = -14;
+        tcolb1[gr].px2 = 14;
+        tcolb1[gr].py1 = -10;
+        tcolb1[gr].py2 = 10;
+        gr = GUKANN;
+        Setsxy(gr, 32, 32);
+        tcold1[gr].px1 = -13;
+        tcold1[gr].px2 = 13;
+        tcold1[gr].py1 = -13;
+        tcold1[gr].py2 = 13;
+        tcolb1[gr].px1 = -13;
+        tcolb1[gr].px2 = 13;
+        tcolb1[gr].py1 = -13;
+        tcolb1[gr].py2 = 13;
+        gr = GLIFEUP;
+        Setsxy(gr, 32, 32);
+        tcold1[gr].px1 = -14;
+        tcold1[gr].px2 = 14;
+        tcold1[gr].py1 = -10;
+        tcold1[gr].py2 = 10;
+        tcolb1[gr].px1 = -14;
+        tcolb1[gr].px2 = 14;
+        tcolb1[gr].py1 = -10;
+        tcolb1[gr].py2 = 10;
 
         //boss
         Setsxy(GM1, 96, 48);
@@ -739,210 +739,210 @@ public static partial class g
         tcolb1[GFLYALL].py1 = -24; tcolb1[GFLYALL].py2 = 32;
 
 
-        q2 = GMACHINEA;
-        Setsxy(q2, 160, 160); // 土管のかんばん用
-        tcold1[q2].px1 = -32; tcold1[q2].px2 = 32;
-        tcold1[q2].py1 = -40; tcold1[q2].py2 = 48;
-        tcolb1[q2].px1 = -32; tcolb1[q2].px2 = 32;
-        tcolb1[q2].py1 = -32; tcolb1[q2].py2 = 32;
+        gr = GMACHINEA;
+        Setsxy(gr, 160, 160); // 土管のかんばん用
+        tcold1[gr].px1 = -32; tcold1[gr].px2 = 32;
+        tcold1[gr].py1 = -40; tcold1[gr].py2 = 48;
+        tcolb1[gr].px1 = -32; tcolb1[gr].px2 = 32;
+        tcolb1[gr].py1 = -32; tcolb1[gr].py2 = 32;
 
-        q2 = GMACHINEB;
-        Setsxy(q2, 160, 160); // 土管のかんばん用
-        tcold1[q2].px1 = -48; tcold1[q2].px2 = 48;
-        tcold1[q2].py1 = -32; tcold1[q2].py2 = 52;
-        tcolb1[q2].px1 = -48; tcolb1[q2].px2 = 48;
-        tcolb1[q2].py1 = -20; tcolb1[q2].py2 = 48;
+        gr = GMACHINEB;
+        Setsxy(gr, 160, 160); // 土管のかんばん用
+        tcold1[gr].px1 = -48; tcold1[gr].px2 = 48;
+        tcold1[gr].py1 = -32; tcold1[gr].py2 = 52;
+        tcolb1[gr].px1 = -48; tcolb1[gr].px2 = 48;
+        tcolb1[gr].py1 = -20; tcolb1[gr].py2 = 48;
 
-        q2 = GMACHINEC;
-        Setsxy(q2, 160, 160); // 土管のかんばん用
-        tcold1[q2].px1 = -40; tcold1[q2].px2 = 40;
-        tcold1[q2].py1 = -54; tcold1[q2].py2 = 74;
-        tcolb1[q2].px1 = -40; tcolb1[q2].px2 = 40;
-        tcolb1[q2].py1 = -48; tcolb1[q2].py2 = 64;
+        gr = GMACHINEC;
+        Setsxy(gr, 160, 160); // 土管のかんばん用
+        tcold1[gr].px1 = -40; tcold1[gr].px2 = 40;
+        tcold1[gr].py1 = -54; tcold1[gr].py2 = 74;
+        tcolb1[gr].px1 = -40; tcolb1[gr].px2 = 40;
+        tcolb1[gr].py1 = -48; tcolb1[gr].py2 = 64;
 
-        q2 = GMACHINED;
-        Setsxy(q2, 160, 160); // 土管のかんばん用
-        tcold1[q2].px1 = -40; tcold1[q2].px2 = 40;
-        tcold1[q2].py1 = -64; tcold1[q2].py2 = 74;
-        tcolb1[q2].px1 = -38; tcolb1[q2].px2 = 38;
-        tcolb1[q2].py1 = -62; tcolb1[q2].py2 = 64;
+        gr = GMACHINED;
+        Setsxy(gr, 160, 160); // 土管のかんばん用
+        tcold1[gr].px1 = -40; tcold1[gr].px2 = 40;
+        tcold1[gr].py1 = -64; tcold1[gr].py2 = 74;
+        tcolb1[gr].px1 = -38; tcolb1[gr].px2 = 38;
+        tcolb1[gr].py1 = -62; tcolb1[gr].py2 = 64;
 
-        q2 = GMACHINEE;
-        Setsxy(q2, 160, 160); // 土管のかんばん用
-        tcold1[q2].px1 = -36; tcold1[q2].px2 = 36;
-        tcold1[q2].py1 = -36; tcold1[q2].py2 = 36;
-        tcolb1[q2].px1 = -32; tcolb1[q2].px2 = 32;
-        tcolb1[q2].py1 = -34; tcolb1[q2].py2 = 34;
+        gr = GMACHINEE;
+        Setsxy(gr, 160, 160); // 土管のかんばん用
+        tcold1[gr].px1 = -36; tcold1[gr].px2 = 36;
+        tcold1[gr].py1 = -36; tcold1[gr].py2 = 36;
+        tcolb1[gr].px1 = -32; tcolb1[gr].px2 = 32;
+        tcolb1[gr].py1 = -34; tcolb1[gr].py2 = 34;
 
 
-        q2 = GZAKOMALLA;
-        Setsxy(q2, 128, 128);
-        tcold1[q2].px1 = -26;
-        tcold1[q2].px2 = 26;
-        tcold1[q2].py1 = -16;
-        tcold1[q2].py2 = 46;
-        tcolb1[q2].px1 = -23;
-        tcolb1[q2].px2 = 23;
-        tcolb1[q2].py1 = -8;
-        tcolb1[q2].py2 = 32;
+        gr = GZAKOMALLA;
+        Setsxy(gr, 128, 128);
+        tcold1[gr].px1 = -26;
+        tcold1[gr].px2 = 26;
+        tcold1[gr].py1 = -16;
+        tcold1[gr].py2 = 46;
+        tcolb1[gr].px1 = -23;
+        tcolb1[gr].px2 = 23;
+        tcolb1[gr].py1 = -8;
+        tcolb1[gr].py2 = 32;
 
-        q2 = GZAKOMALLB;
-        Setsxy(q2, 128, 64);
-        tcold1[q2].px1 = -32;
-        tcold1[q2].px2 = 32;
-        tcold1[q2].py1 = -4;
-        tcold1[q2].py2 = 20;
-        tcolb1[q2].px1 = -24;
-        tcolb1[q2].px2 = 24;
-        tcolb1[q2].py1 = -2;
-        tcolb1[q2].py2 = 16;
+        gr = GZAKOMALLB;
+        Setsxy(gr, 128, 64);
+        tcold1[gr].px1 = -32;
+        tcold1[gr].px2 = 32;
+        tcold1[gr].py1 = -4;
+        tcold1[gr].py2 = 20;
+        tcolb1[gr].px1 = -24;
+        tcolb1[gr].px2 = 24;
+        tcolb1[gr].py1 = -2;
+        tcolb1[gr].py2 = 16;
 
-        q2 = GZAKOMALLC;
-        Setsxy(q2, 128, 128);
-        tcold1[q2].px1 = -40;
-        tcold1[q2].px2 = 40;
-        tcold1[q2].py1 = -32;
-        tcold1[q2].py2 = 53;
-        tcolb1[q2].px1 = -38;
-        tcolb1[q2].px2 = 38;
-        tcolb1[q2].py1 = -24;
-        tcolb1[q2].py2 = 48;
+        gr = GZAKOMALLC;
+        Setsxy(gr, 128, 128);
+        tcold1[gr].px1 = -40;
+        tcold1[gr].px2 = 40;
+        tcold1[gr].py1 = -32;
+        tcold1[gr].py2 = 53;
+        tcolb1[gr].px1 = -38;
+        tcolb1[gr].px2 = 38;
+        tcolb1[gr].py1 = -24;
+        tcolb1[gr].py2 = 48;
 
-        q2 = GZAKOMALLD;
-        Setsxy(q2, 64, 64);
-        tcold1[q2].px1 = -16;
-        tcold1[q2].px2 = 16;
-        tcold1[q2].py1 = -16;
-        tcold1[q2].py2 = 20;
-        tcolb1[q2].px1 = -13;
-        tcolb1[q2].px2 = 13;
-        tcolb1[q2].py1 = -13;
-        tcolb1[q2].py2 = 16;
+        gr = GZAKOMALLD;
+        Setsxy(gr, 64, 64);
+        tcold1[gr].px1 = -16;
+        tcold1[gr].px2 = 16;
+        tcold1[gr].py1 = -16;
+        tcold1[gr].py2 = 20;
+        tcolb1[gr].px1 = -13;
+        tcolb1[gr].px2 = 13;
+        tcolb1[gr].py1 = -13;
+        tcolb1[gr].py2 = 16;
 
-        q2 = GZAKOMALLE;
-        Setsxy(q2, 64, 64);
-        tcold1[q2].px1 = -16;
-        tcold1[q2].px2 = 16;
-        tcold1[q2].py1 = -13;
-        tcold1[q2].py2 = 18;
-        tcolb1[q2].px1 = -13;
-        tcolb1[q2].px2 = 13;
-        tcolb1[q2].py1 = -10;
-        tcolb1[q2].py2 = 16;
+        gr = GZAKOMALLE;
+        Setsxy(gr, 64, 64);
+        tcold1[gr].px1 = -16;
+        tcold1[gr].px2 = 16;
+        tcold1[gr].py1 = -13;
+        tcold1[gr].py2 = 18;
+        tcolb1[gr].px1 = -13;
+        tcolb1[gr].px2 = 13;
+        tcolb1[gr].py1 = -10;
+        tcolb1[gr].py2 = 16;
 
-        q2 = GZAKOMALLF;
-        Setsxy(q2, 64, 64);
-        tcold1[q2].px1 = -16;
-        tcold1[q2].px2 = 16;
-        tcold1[q2].py1 = -20;
-        tcold1[q2].py2 = 25;
-        tcolb1[q2].px1 = -12;
-        tcolb1[q2].px2 = 12;
-        tcolb1[q2].py1 = -18;
-        tcolb1[q2].py2 = 20;
+        gr = GZAKOMALLF;
+        Setsxy(gr, 64, 64);
+        tcold1[gr].px1 = -16;
+        tcold1[gr].px2 = 16;
+        tcold1[gr].py1 = -20;
+        tcold1[gr].py2 = 25;
+        tcolb1[gr].px1 = -12;
+        tcolb1[gr].px2 = 12;
+        tcolb1[gr].py1 = -18;
+        tcolb1[gr].py2 = 20;
 
-        q2 = GZAKOMALLG;
-        Setsxy(q2, 64, 64);
-        tcold1[q2].px1 = -16;
-        tcold1[q2].px2 = 16;
-        tcold1[q2].py1 = -20;
-        tcold1[q2].py2 = 27;
-        tcolb1[q2].px1 = -13;
-        tcolb1[q2].px2 = 13;
-        tcolb1[q2].py1 = -16;
-        tcolb1[q2].py2 = 24;
+        gr = GZAKOMALLG;
+        Setsxy(gr, 64, 64);
+        tcold1[gr].px1 = -16;
+        tcold1[gr].px2 = 16;
+        tcold1[gr].py1 = -20;
+        tcold1[gr].py2 = 27;
+        tcolb1[gr].px1 = -13;
+        tcolb1[gr].px2 = 13;
+        tcolb1[gr].py1 = -16;
+        tcolb1[gr].py2 = 24;
 
-        q2 = GZAKOMALLH;
-        Setsxy(q2, 64, 64);
-        tcold1[q2].px1 = -18;
-        tcold1[q2].px2 = 18;
-        tcold1[q2].py1 = -18;
-        tcold1[q2].py2 = 22;
-        tcolb1[q2].px1 = -16;
-        tcolb1[q2].px2 = 16;
-        tcolb1[q2].py1 = -16;
-        tcolb1[q2].py2 = 18;
+        gr = GZAKOMALLH;
+        Setsxy(gr, 64, 64);
+        tcold1[gr].px1 = -18;
+        tcold1[gr].px2 = 18;
+        tcold1[gr].py1 = -18;
+        tcold1[gr].py2 = 22;
+        tcolb1[gr].px1 = -16;
+        tcolb1[gr].px2 = 16;
+        tcolb1[gr].py1 = -16;
+        tcolb1[gr].py2 = 18;
 
-        q2 = GZAKOMALLI;
-        Setsxy(q2, 64, 64);
-        tcold1[q2].px1 = -18;
-        tcold1[q2].px2 = 18;
-        tcold1[q2].py1 = -16;
-        tcold1[q2].py2 = 16;
-        tcolb1[q2].px1 = -16;
-        tcolb1[q2].px2 = 16;
-        tcolb1[q2].py1 = -10;
-        tcolb1[q2].py2 = 14;
+        gr = GZAKOMALLI;
+        Setsxy(gr, 64, 64);
+        tcold1[gr].px1 = -18;
+        tcold1[gr].px2 = 18;
+        tcold1[gr].py1 = -16;
+        tcold1[gr].py2 = 16;
+        tcolb1[gr].px1 = -16;
+        tcolb1[gr].px2 = 16;
+        tcolb1[gr].py1 = -10;
+        tcolb1[gr].py2 = 14;
 
-        q2 = GBASICALL;
-        Setsxy(q2, 128, 128);
-        tcold1[q2].px1 = -10; tcold1[q2].px2 = 10;
-        tcold1[q2].py1 = -32; tcold1[q2].py2 = 45;
-        tcolb1[q2].px1 = -8; tcolb1[q2].px2 = 8;
-        tcolb1[q2].py1 = -28; tcolb1[q2].py2 = 32;
+        gr = GBASICALL;
+        Setsxy(gr, 128, 128);
+        tcold1[gr].px1 = -10; tcold1[gr].px2 = 10;
+        tcold1[gr].py1 = -32; tcold1[gr].py2 = 45;
+        tcolb1[gr].px1 = -8; tcolb1[gr].px2 = 8;
+        tcolb1[gr].py1 = -28; tcolb1[gr].py2 = 32;
 
-        q2 = GJSALL;
-        Setsxy(q2, 128, 128);
-        tcold1[q2].px1 = -9; tcold1[q2].px2 = 9;
-        tcold1[q2].py1 = -28; tcold1[q2].py2 = 45;
-        tcolb1[q2].px1 = -7; tcolb1[q2].px2 = 7;
-        tcolb1[q2].py1 = -24; tcolb1[q2].py2 = 32;
+        gr = GJSALL;
+        Setsxy(gr, 128, 128);
+        tcold1[gr].px1 = -9; tcold1[gr].px2 = 9;
+        tcold1[gr].py1 = -28; tcold1[gr].py2 = 45;
+        tcolb1[gr].px1 = -7; tcolb1[gr].px2 = 7;
+        tcolb1[gr].py1 = -24; tcolb1[gr].py2 = 32;
 
-        q2 = GXCODEALL;
-        Setsxy(q2, 128, 128);
-        tcold1[q2].px1 = -10; tcold1[q2].px2 = 10;
-        tcold1[q2].py1 = -32; tcold1[q2].py2 = 45;
-        tcolb1[q2].px1 = -8; tcolb1[q2].px2 = 8;
-        tcolb1[q2].py1 = -28; tcolb1[q2].py2 = 32;
+        gr = GXCODEALL;
+        Setsxy(gr, 128, 128);
+        tcold1[gr].px1 = -10; tcold1[gr].px2 = 10;
+        tcold1[gr].py1 = -32; tcold1[gr].py2 = 45;
+        tcolb1[gr].px1 = -8; tcolb1[gr].px2 = 8;
+        tcolb1[gr].py1 = -28; tcolb1[gr].py2 = 32;
 
-        q2 = GCSHARPALL;
-        Setsxy(q2, 128, 128);
-        tcold1[q2].px1 = -10; tcold1[q2].px2 = 10;
-        tcold1[q2].py1 = -36; tcold1[q2].py2 = 45;
-        tcolb1[q2].px1 = -8; tcolb1[q2].px2 = 8;
-        tcolb1[q2].py1 = -32; tcolb1[q2].py2 = 32;
+        gr = GCSHARPALL;
+        Setsxy(gr, 128, 128);
+        tcold1[gr].px1 = -10; tcold1[gr].px2 = 10;
+        tcold1[gr].py1 = -36; tcold1[gr].py2 = 45;
+        tcolb1[gr].px1 = -8; tcolb1[gr].px2 = 8;
+        tcolb1[gr].py1 = -32; tcolb1[gr].py2 = 32;
 
-        q2 = GECLIPSEALL;
-        Setsxy(q2, 128, 128);
-        tcold1[q2].px1 = -10; tcold1[q2].px2 = 10;
-        tcold1[q2].py1 = -35; tcold1[q2].py2 = 45;
-        tcolb1[q2].px1 = -8; tcolb1[q2].px2 = 8;
-        tcolb1[q2].py1 = -31; tcolb1[q2].py2 = 32;
+        gr = GECLIPSEALL;
+        Setsxy(gr, 128, 128);
+        tcold1[gr].px1 = -10; tcold1[gr].px2 = 10;
+        tcold1[gr].py1 = -35; tcold1[gr].py2 = 45;
+        tcolb1[gr].px1 = -8; tcolb1[gr].px2 = 8;
+        tcolb1[gr].py1 = -31; tcolb1[gr].py2 = 32;
 
-        q2 = GHTMLFIVEALL;
-        Setsxy(q2, 128, 128);
-        tcold1[q2].px1 = -10; tcold1[q2].px2 = 10;
-        tcold1[q2].py1 = -34; tcold1[q2].py2 = 45;
-        tcolb1[q2].px1 = -8; tcolb1[q2].px2 = 8;
-        tcolb1[q2].py1 = -30; tcolb1[q2].py2 = 32;
+        gr = GHTMLFIVEALL;
+        Setsxy(gr, 128, 128);
+        tcold1[gr].px1 = -10; tcold1[gr].px2 = 10;
+        tcold1[gr].py1 = -34; tcold1[gr].py2 = 45;
+        tcolb1[gr].px1 = -8; tcolb1[gr].px2 = 8;
+        tcolb1[gr].py1 = -30; tcolb1[gr].py2 = 32;
 
-        q2 = GURALL;
-        Setsxy(q2, 128, 128);
-        tcold1[q2].px1 = -11; tcold1[q2].px2 = 11;
-        tcold1[q2].py1 = -36; tcold1[q2].py2 = 45;
-        tcolb1[q2].px1 = -9; tcolb1[q2].px2 = 9;
-        tcolb1[q2].py1 = -32; tcolb1[q2].py2 = 32;
+        gr = GURALL;
+        Setsxy(gr, 128, 128);
+        tcold1[gr].px1 = -11; tcold1[gr].px2 = 11;
+        tcold1[gr].py1 = -36; tcold1[gr].py2 = 45;
+        tcolb1[gr].px1 = -9; tcolb1[gr].px2 = 9;
+        tcolb1[gr].py1 = -32; tcolb1[gr].py2 = 32;
 
-        q2 = GCOCOSALL;
-        Setsxy(q2, 128, 128);
-        tcold1[q2].px1 = -10; tcold1[q2].px2 = 10;
-        tcold1[q2].py1 = -34; tcold1[q2].py2 = 45;
-        tcolb1[q2].px1 = -8; tcolb1[q2].px2 = 8;
-        tcolb1[q2].py1 = -30; tcolb1[q2].py2 = 32;
+        gr = GCOCOSALL;
+        Setsxy(gr, 128, 128);
+        tcold1[gr].px1 = -10; tcold1[gr].px2 = 10;
+        tcold1[gr].py1 = -34; tcold1[gr].py2 = 45;
+        tcolb1[gr].px1 = -8; tcolb1[gr].px2 = 8;
+        tcolb1[gr].py1 = -30; tcolb1[gr].py2 = 32;
 
-        q2 = GASSETALL;
-        Setsxy(q2, 128, 128);
-        tcold1[q2].px1 = -10; tcold1[q2].px2 = 10;
-        tcold1[q2].py1 = -32; tcold1[q2].py2 = 45;
-        tcolb1[q2].px1 = -8; tcolb1[q2].px2 = 8;
-        tcolb1[q2].py1 = -28; tcolb1[q2].py2 = 32;
+        gr = GASSETALL;
+        Setsxy(gr, 128, 128);
+        tcold1[gr].px1 = -10; tcold1[gr].px2 = 10;
+        tcold1[gr].py1 = -32; tcold1[gr].py2 = 45;
+        tcolb1[gr].px1 = -8; tcolb1[gr].px2 = 8;
+        tcolb1[gr].py1 = -28; tcolb1[gr].py2 = 32;
 
         // Every stage starts with its on flag cleared, whatever progress was loaded above.
         for (int i = 0; i < MAX_STAGE; i++)
-            StageOnFlag[i] = (char)0;
+            StageOnFlag[i] = OFF;
 
         //player
-        jiki[0].OnFlag = (char)1;
+        jiki[0].OnFlag = ON;
         // The player's sprite depends on jikimeter, so jikimeter must already be set before this
         // method runs.
         if (jikimeter == MOEKA)
@@ -964,8 +964,7 @@ public static partial class g
         jiki[0].KaidannFlag = (char)0;
         jiki[0].sx = 64;
         jiki[0].sy = 96;
-        // The d1 box (20 wide, 73 tall) matches the tcold1 boxes used for the kanban sprites such
-        // as GBASICALL. The b1 box is smaller at 16 by 25.
+        // The d1 box is 20 wide and 73 tall; the b1 box is smaller at 16 by 25.
         jiki[0].d1.px1 = -10;
         jiki[0].d1.px2 = 10;
         jiki[0].d1.py1 = -28;

@@ -798,13 +798,12 @@ public static partial class g {
 	/// </summary>
 	public static void Jsontest(string message){
 		
-		string str = message;
-		rankdata=str.Split(':');
+		rankdata=message.Split(':');
 		namenum=0;
 		numnum=0;
 		
-		int a=0;
-		int b=0;
+		int nameflag=0;
+		int scoreflag=0;
 		int n=0;
 		int c=0;
 		
@@ -823,7 +822,7 @@ public static partial class g {
 				break;
 			}
 			
-			if(a==1){
+			if(nameflag==1){
 				rankname[n]=string.Copy(rankdata[i]);
 				rankname[n]=rankname[n].Remove(0,1);
 				loc=rankname[n].IndexOf("\"");
@@ -842,7 +841,7 @@ public static partial class g {
 					n++;
 				}
 			}
-			if(b==1){
+			if(scoreflag==1){
 				ranknum[c]=string.Copy(rankdata[i]);
 				ranknum[c]=ranknum[c].Remove(0,1);
 				loc=ranknum[c].IndexOf("\"");
@@ -856,17 +855,17 @@ public static partial class g {
 				}
 			}
 			
-			a=0;
+			nameflag=0;
 			if(rankdata[i].IndexOf ("\"name\"")!=-1){
 				namenum++;
-				a=1;
+				nameflag=1;
 			}
 			
 			
-			b=0;
+			scoreflag=0;
 			if(rankdata[i].IndexOf ("\"score\"")!=-1){
 				numnum++;
-				b=1;
+				scoreflag=1;
 			}
 		}
 		long jj;

@@ -470,7 +470,7 @@ public static partial class g {
 
 		/// <summary>
 		/// bukisp, rfire and dsp are parallel tables with 9 entries each, indices 0 to 8. Adding a
-		/// weapon means adding an entry to all three. BUKISHOPSP (8) is their last valid index.
+		/// weapon means adding an entry to all three.
 		/// </summary>
 		public static int[] bukisp = new int[]{100, 50 , 65 ,100 ,80 , 120 , 160 , 200 , 210};
 
