@@ -114,9 +114,8 @@ public partial class Monos : Obje
             // Offsets are written for a right-facing sprite, so they are mirrored when it faces
             // left.
             if (muki == g.LEFT) sxx = -sxx;
-            char HoseiFlag = g.FALSECHAR;
             char TekiBulletFlag = g.TRUECHAR;
-            // Shot reads g.GTNUM, so it must be set to the child slot before the call.
+            // Nothing reads g.GTNUM back; Shot and SetShot reach the child through childcode.
             g.GTNUM = childcode;
             // Counts down from 16 after each shot.
             shotmeter = 16;
@@ -421,10 +420,6 @@ public partial class Monos : Obje
         animp = 0;
         MapFlag = sMapFlag;
 
-        int tekityu;
-        // Stages 0-9 give 1, 10-19 give 2, and 20 or more is capped at 3.
-        tekityu = 1 + (g.presentstage / 10);
-        if (tekityu >= 3) tekityu = 3;
 
         if (type == g.TEKI)
         {

@@ -29,8 +29,8 @@ public partial class Monos : Obje
             }
             else Move();
             // Enemies that are not map objects are removed 320 pixels off screen.
-            int CUT2=320;
-            if(type==g.TEKI && MapFlag==0 && !(px>=g.MapX-CUT2 && px<=g.MapX+g.SCW+CUT2 && py>=g.MapY-CUT2 && py<=g.MapY+g.SCREEN_HEIGHT+CUT2)) OnFlag='\0';
+            int CUT=320;
+            if(type==g.TEKI && MapFlag==0 && !(px>=g.MapX-CUT && px<=g.MapX+g.SCW+CUT && py>=g.MapY-CUT && py<=g.MapY+g.SCREEN_HEIGHT+CUT)) OnFlag='\0';
             // 爆発エフェクトはtime2で消える
             if(gr==g.GSTARBOMB && timemeter>=time2) OnFlag='\0';
         }

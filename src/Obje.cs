@@ -91,8 +91,8 @@ public class Obje
 	
 	// ÅŒãDraw‚·‚é
 	public void DrawFinal( float px, float py ){
-		// Rotation angle in degrees for the lift, later reused in radians; 0 means no pivot
-		// offset.
+		// Sparkle scale factor (GKIRAKIRA), or the lift's rotation angle in degrees, later reused
+		// in radians; 0 means no pivot offset.
 		float r;
 
 		// Background and sea use their own pools, so they are checked before type.
@@ -180,8 +180,8 @@ public class Obje
 			}
 			else if( gr == g.GKIRAKIRA ){
 				if( g.jiki[0].starmeter < 30 ){
-					// Grows linearly over the first 30 ticks: starmeter 15 gives r 0.5, so scale
-					// 1.1.
+					// Shrinks linearly over the last 30 ticks as starmeter counts down: starmeter 15
+					// gives r 0.5, so scale 1.1.
 					r = 1f - ( float )( 30f - g.jiki[0].starmeter )/ ( 30f );
 					g.sprwin[ thisnum ].transform.localScale = new Vector3( 2.2f *r, 2.2f *r, 1.0f );
 				}
@@ -748,8 +748,8 @@ public class Obje
 		}
 	}	
 	/// <summary>
-	/// Jumps regardless of JumpFlag; water counts only when the body is within 32 units of the
-	/// surface.
+	/// Jumps regardless of JumpFlag; water counts when the body is below the surface or less than 32
+	/// units above it.
 	/// </summary>
 	public void SetAirJump( float jumppower ){
 		if( DownJumpFlag == 1 ){

@@ -20,12 +20,12 @@ public class allclass : MonoBehaviour {
 		// The narrow layout keeps ScreenHeight at its field value and leaves g.gamex and g.gamey
 		// unchanged here.
 		if (g.WideFlag == false) {
-			g.fx = 640;
-			ScreenWidth = 640;
+			g.fx = g.fx43;
+			ScreenWidth = g.fx43;
 		} else {
-			ScreenWidth = 854;
-			ScreenHeight = 480;
-			g.fx = 854;
+			ScreenWidth = g.wfx;
+			ScreenHeight = g.fy;
+			g.fx = g.wfx;
 			g.gamex = ScreenWidth;
 			g.gamey = ScreenHeight;
 		}

@@ -55,9 +55,9 @@ public static partial class g {
 			}
 			// Every window slot is renumbered and reset to WIN each frame, so slots borrowed by
 			// other screens come back to a known state here.
-			for (int loop2 = 0; loop2 < MAX_WIN; loop2++) {
-				win [loop2].thisnum = loop2;
-				win [loop2].type = WIN;
+			for (int k = 0; k < MAX_WIN; k++) {
+				win [k].thisnum = k;
+				win [k].type = WIN;
 			}
 			
 			// Slot 157 is the full-screen black overlay whose alpha is windark/255. It is skipped
@@ -99,7 +99,7 @@ public static partial class g {
 				// stops at its resting x. Elements that start further right arrive later, which
 				// staggers the rows.
 				if (TitleFlag == TITLEDATA) {
-					int px = 96;
+					int rowy = 96;
 					int sx = fx / 2 + 52;
 					int kax = 198;
 					int kay = 59;
@@ -186,7 +186,7 @@ public static partial class g {
 					if (win [i].px < sx) {
 						win [i].px = sx;
 					}
-					win [i].py = kay * 0 + px;
+					win [i].py = kay * 0 + rowy;
 					win [i].DrawSprited ();
 				
 					i = 94;
@@ -203,7 +203,7 @@ public static partial class g {
 					if (win [i].px < sx + ssh) {
 						win [i].px = sx + ssh;
 					}
-					win [i].py = kay * 0 + px;
+					win [i].py = kay * 0 + rowy;
 					win [i].DrawSprited ();
 				
 				
@@ -221,7 +221,7 @@ public static partial class g {
 					if (win [i].px < sx + kax) {
 						win [i].px = sx + kax;
 					}
-					win [i].py = kay * 0 + px;
+					win [i].py = kay * 0 + rowy;
 					win [i].DrawSprited ();
 				
 					i = 95;
@@ -236,7 +236,7 @@ public static partial class g {
 					if (win [i].px < sx + kax + ssh) {
 						win [i].px = sx + kax + ssh;
 					}
-					win [i].py = kay * 0 + px;
+					win [i].py = kay * 0 + rowy;
 					win [i].DrawSprited ();
 				
 				
@@ -252,7 +252,7 @@ public static partial class g {
 					if (win [i].px < sx) {
 						win [i].px = sx;
 					}
-					win [i].py = kay * 1 + px;
+					win [i].py = kay * 1 + rowy;
 					win [i].DrawSprited ();
 				
 					i = 96;
@@ -267,7 +267,7 @@ public static partial class g {
 					if (win [i].px < sx + ssh) {
 						win [i].px = sx + ssh;
 					}
-					win [i].py = kay * 1 + px;
+					win [i].py = kay * 1 + rowy;
 					win [i].DrawSprited ();
 				
 				
@@ -283,7 +283,7 @@ public static partial class g {
 					if (win [i].px < sx + kax) {
 						win [i].px = sx + kax;
 					}
-					win [i].py = kay * 1 + px;
+					win [i].py = kay * 1 + rowy;
 					win [i].DrawSprited ();
 				
 					i = 97;
@@ -298,7 +298,7 @@ public static partial class g {
 					if (win [i].px < sx + kax + ssh) {
 						win [i].px = sx + kax + ssh;
 					}
-					win [i].py = kay * 1 + px;
+					win [i].py = kay * 1 + rowy;
 					win [i].DrawSprited ();
 				
 				
@@ -315,7 +315,7 @@ public static partial class g {
 					if (win [i].px < sx) {
 						win [i].px = sx;
 					}
-					win [i].py = kay * 2 + px;
+					win [i].py = kay * 2 + rowy;
 					win [i].DrawSprited ();
 				
 					i = 98;
@@ -330,7 +330,7 @@ public static partial class g {
 					if (win [i].px < sx + ssh) {
 						win [i].px = sx + ssh;
 					}
-					win [i].py = kay * 2 + px;
+					win [i].py = kay * 2 + rowy;
 					win [i].DrawSprited ();
 				
 				
@@ -346,7 +346,7 @@ public static partial class g {
 					if (win [i].px < sx + kax) {
 						win [i].px = sx + kax;
 					}
-					win [i].py = kay * 2 + px;
+					win [i].py = kay * 2 + rowy;
 					win [i].DrawSprited ();
 				
 					i = 99;
@@ -361,7 +361,7 @@ public static partial class g {
 					if (win [i].px < sx + kax + ssh) {
 						win [i].px = sx + kax + ssh;
 					}
-					win [i].py = kay * 2 + px;
+					win [i].py = kay * 2 + rowy;
 					win [i].DrawSprited ();
 				
 				
@@ -377,7 +377,7 @@ public static partial class g {
 					if (win [i].px < sx) {
 						win [i].px = sx;
 					}
-					win [i].py = kay * 3 + px;
+					win [i].py = kay * 3 + rowy;
 					win [i].DrawSprited ();
 				
 					i = 100;
@@ -392,7 +392,7 @@ public static partial class g {
 					if (win [i].px < sx + ssh) {
 						win [i].px = sx + ssh;
 					}
-					win [i].py = kay * 3 + px;
+					win [i].py = kay * 3 + rowy;
 					win [i].DrawSprited ();
 				
 				
@@ -408,7 +408,7 @@ public static partial class g {
 					if (win [i].px < sx + kax) {
 						win [i].px = sx + kax;
 					}
-					win [i].py = kay * 3 + px;
+					win [i].py = kay * 3 + rowy;
 					win [i].DrawSprited ();
 				
 					i = 101;
@@ -423,7 +423,7 @@ public static partial class g {
 					if (win [i].px < sx + kax + ssh) {
 						win [i].px = sx + kax + ssh;
 					}
-					win [i].py = kay * 3 + px;
+					win [i].py = kay * 3 + rowy;
 					win [i].DrawSprited ();
 				
 				
@@ -442,7 +442,7 @@ public static partial class g {
 					if (win [i].px < sx) {
 						win [i].px = sx;
 					}
-					win [i].py = kay * 4 + px;
+					win [i].py = kay * 4 + rowy;
 					win [i].DrawSprited ();
 				
 					i = 102;
@@ -457,7 +457,7 @@ public static partial class g {
 					if (win [i].px < sx + ssh) {
 						win [i].px = sx + ssh;
 					}
-					win [i].py = kay * 4 + px;
+					win [i].py = kay * 4 + rowy;
 					win [i].DrawSprited ();
 				
 				
@@ -473,7 +473,7 @@ public static partial class g {
 					if (win [i].px < sx + kax) {
 						win [i].px = sx + kax;
 					}
-					win [i].py = kay * 4 + px;
+					win [i].py = kay * 4 + rowy;
 					win [i].DrawSprited ();
 				
 				
@@ -489,7 +489,7 @@ public static partial class g {
 					if (win [i].px < sx + kax + ssh) {
 						win [i].px = sx + kax + ssh;
 					}
-					win [i].py = kay * 4 + px;
+					win [i].py = kay * 4 + rowy;
 					win [i].DrawSprited ();
 				
 				
@@ -505,7 +505,7 @@ public static partial class g {
 					if (win [i].px < sx) {
 						win [i].px = sx;
 					}
-					win [i].py = kay * 5 + px;
+					win [i].py = kay * 5 + rowy;
 					win [i].DrawSprited ();
 				
 					i = 104;
@@ -520,7 +520,7 @@ public static partial class g {
 					if (win [i].px < sx + ssh) {
 						win [i].px = sx + ssh;
 					}
-					win [i].py = kay * 5 + px;
+					win [i].py = kay * 5 + rowy;
 					win [i].DrawSprited ();
 				
 				
@@ -536,7 +536,7 @@ public static partial class g {
 					if (win [i].px < sx + kax) {
 						win [i].px = sx + kax;
 					}
-					win [i].py = kay * 5 + px;
+					win [i].py = kay * 5 + rowy;
 					win [i].DrawSprited ();
 				
 					i = 105;
@@ -551,7 +551,7 @@ public static partial class g {
 					if (win [i].px < sx + kax + ssh) {
 						win [i].px = sx + kax + ssh;
 					}
-					win [i].py = kay * 5 + px;
+					win [i].py = kay * 5 + rowy;
 					win [i].DrawSprited ();
 				
 				
@@ -567,7 +567,7 @@ public static partial class g {
 					if (win [i].px < sx) {
 						win [i].px = sx;
 					}
-					win [i].py = kay * 6 + px;
+					win [i].py = kay * 6 + rowy;
 					win [i].DrawSprited ();
 				
 					i = 106;
@@ -582,7 +582,7 @@ public static partial class g {
 					if (win [i].px < sx + ssh) {
 						win [i].px = sx + ssh;
 					}
-					win [i].py = kay * 6 + px;
+					win [i].py = kay * 6 + rowy;
 					win [i].DrawSprited ();
 				
 				
@@ -598,7 +598,7 @@ public static partial class g {
 					if (win [i].px < sx + kax) {
 						win [i].px = sx + kax;
 					}
-					win [i].py = kay * 6 + px;
+					win [i].py = kay * 6 + rowy;
 					win [i].DrawSprited ();
 				
 					i = 107;
@@ -613,7 +613,7 @@ public static partial class g {
 					if (win [i].px < sx + kax + ssh) {
 						win [i].px = sx + kax + ssh;
 					}
-					win [i].py = kay * 6 + px;
+					win [i].py = kay * 6 + rowy;
 					win [i].DrawSprited ();
 				
 					int mybx = 58;
@@ -1152,14 +1152,12 @@ public static partial class g {
 			
 				int bbx;
 				int bby;
-				int bbykae;
 			
 				// The close icon in slot 132 rises from y 550 at 8 pixels per frame. It becomes
 				// tappable only once it reaches bby (280), at titlemeter 34.
 				bbx = 70;
 				bby = 280;
 			
-				bbykae = bby;
 			
 				i = 132;
 				win [i].OnFlag = TRUE;
@@ -1167,8 +1165,8 @@ public static partial class g {
 				win [i].animp = 8;
 				win [i].px = bbx;
 				win [i].py = 550 - titlemeter * 8;
-				if (win [i].py < bbykae) {
-					win [i].py = bbykae;
+				if (win [i].py < bby) {
+					win [i].py = bby;
 				
 					int close2y = 96;
 					int close2x = 96;
@@ -1245,7 +1243,7 @@ public static partial class g {
 			
 			}
 		
-			int bbb = fx - 240;
+			int logox = fx - 240;
 			i = 11;
 			win [i].OnFlag = TRUE;
 			win [i].gr = GTITLE;
@@ -1253,8 +1251,8 @@ public static partial class g {
 			// The logo slides left at 24 pixels per n and stops at fx - 240. It then bobs 3 pixels
 			// vertically as a cosine of n.
 			win [i].px = 3030 - n * 24;	
-			if (win [i].px < bbb) {
-				win [i].px = bbb;
+			if (win [i].px < logox) {
+				win [i].px = logox;
 			}
 			win [i].py = 148 + 3 * Mathf.Cos (n / 20.0f);	
 			win [i].DrawSprited ();
@@ -1300,8 +1298,6 @@ public static partial class g {
 			int bxs = 60;
 		
 		
-			int bykae = topy;
-			bykae = topy;
 		
 			// The menu buttons rise at 8 pixels per n, and each button starts dty * 2 (80) pixels
 			// lower than the one before, so they land in sequence. A button only becomes tappable
@@ -1314,8 +1310,8 @@ public static partial class g {
 			// ffx scales the horizontal spacing between the buttons.
 			win [i].px = bx + bxs * ffx;
 			win [i].py = 850 + (x - n * 4) * 2;
-			if (win [i].py < bykae) {
-				win [i].py = bykae;
+			if (win [i].py < topy) {
+				win [i].py = topy;
 				int close2y = 96;
 				int close2x = 96;
 			
@@ -1331,8 +1327,6 @@ public static partial class g {
 			win [i].DrawSprited ();
 		
 		
-			bykae = topy;
-			bykae = topy;
 		
 			i = 21;
 			win [i].OnFlag = TRUE;
@@ -1340,8 +1334,8 @@ public static partial class g {
 			win [i].animp = 10;
 			win [i].px = bx + bxs * 3 * ffx;
 			win [i].py = 850 + (x + dty - n * 4) * 2;
-			if (win [i].py < bykae) {
-				win [i].py = bykae;
+			if (win [i].py < topy) {
+				win [i].py = topy;
 				int close2y = 96;
 				int close2x = 96;
 			
@@ -1356,8 +1350,6 @@ public static partial class g {
 			win [i].DrawSprited ();
 		
 		
-			bykae = by;
-			bykae = by;
 		
 			i = 22;
 			win [i].OnFlag = TRUE;
@@ -1365,8 +1357,8 @@ public static partial class g {
 			win [i].animp = 1;
 			win [i].px = bxk + bxs * 1 * ffx;
 			win [i].py = 850 + (x + dty * 2 - n * 4) * 2;
-			if (win [i].py < bykae) {
-				win [i].py = bykae;
+			if (win [i].py < by) {
+				win [i].py = by;
 				int close2y = 96;
 				int close2x = 96;
 			
@@ -1378,8 +1370,6 @@ public static partial class g {
 			win [i].DrawSprited ();
 		
 		
-			bykae = by;
-			bykae = by;
 		
 			i = 13;
 			win [i].OnFlag = TRUE;
@@ -1387,8 +1377,8 @@ public static partial class g {
 			win [i].animp = 9;
 			win [i].px = bxk + bxs * 3 * ffx;
 			win [i].py = 850 + (x + dty * 3 - n * 4) * 2;
-			if (win [i].py < bykae) {
-				win [i].py = bykae;
+			if (win [i].py < by) {
+				win [i].py = by;
 				int close2y = 96;
 				int close2x = 96;
 			
@@ -1402,8 +1392,6 @@ public static partial class g {
 			win [i].DrawSprited ();
 		
 		
-			bykae = by;
-			bykae = by;
 		
 			i = 14;
 			win [i].OnFlag = TRUE;
@@ -1411,8 +1399,8 @@ public static partial class g {
 			win [i].animp = 2;
 			win [i].px = bxk + bxs * 5 * ffx;
 			win [i].py = 850 + (x + dty * 4 - n * 4) * 2;
-			if (win [i].py < bykae) {
-				win [i].py = bykae;
+			if (win [i].py < by) {
+				win [i].py = by;
 				int close2y = 96;
 				int close2x = 96;
 			

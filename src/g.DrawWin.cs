@@ -226,12 +226,12 @@ public static partial class g{
                 // The intro lasts 100 frames. During the first 50 the bar stays empty, and over
                 // the last 50 it fills linearly to bossmaxhp. The rising sound plays every 6
                 // frames while the bar fills.
-                int bossstartmeter2 = bossstagestartmeter - 50;
-                if(bossstartmeter2 < 0) bossstartmeter2 = 0;
+                int bossfillmeter = bossstagestartmeter - 50;
+                if(bossfillmeter < 0) bossfillmeter = 0;
                 // This is the displayed value only. After the intro, bosshp is taken from the boss
                 // object again.
-                bosshp = (int)(bossmaxhp * (bossstartmeter2/50f));
-                if(bossstartmeter2 > 0 && bossstartmeter2 % 6 == 2){
+                bosshp = (int)(bossmaxhp * (bossfillmeter/50f));
+                if(bossfillmeter > 0 && bossfillmeter % 6 == 2){
                     PlaySE(WBOSSUP);
                 }
                 BossKakuseiFlag = false;

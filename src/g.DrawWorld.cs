@@ -50,7 +50,7 @@ public static partial class g{
             t2=150;
             t3=90;
             
-            float level;
+            float angle;
             
             
             int ptstagenum=10;
@@ -103,9 +103,9 @@ public static partial class g{
                 // Otherwise it steps bilevel = 4 px per frame straight toward the target. For
                 // example, a target 40 px away is reached in about 10 frames. Atan2 takes (dy,
                 // dx), so the order of the arguments matters.
-                level=(float)Mathf.Atan2(wjmpy-wjpy,wjmpx-wjpx);
-                wjpx+=bilevel*Mathf.Cos(level);
-                wjpy+=bilevel*Mathf.Sin(level);
+                angle=(float)Mathf.Atan2(wjmpy-wjpy,wjmpx-wjpx);
+                wjpx+=bilevel*Mathf.Cos(angle);
+                wjpy+=bilevel*Mathf.Sin(angle);
                 WRunFlag=TRUE;
                 // The avatar faces the direction it walks, but while the map scrolls the scroll
                 // direction overrides this so the avatar appears to walk with the map.
@@ -144,7 +144,7 @@ public static partial class g{
             
             // While the avatar stands still, slot 126 bobs above win[0] with a 3 px cosine swing
             // that has a period of about 63 frames (2π*10).
-            if(COL&& WRunFlag==0){
+            if(COL&& WRunFlag==FALSE){
                 n=126;
                 win[n].px=win[0].px+43;
                 win[n].py=win[0].py-56+3*Mathf.Cos(timemeterall/10f);
@@ -1819,14 +1819,13 @@ public static partial class g{
                 for(int y=0;y<ptstagenum-2;y++){
                     
                     int wsx,wsy;
-                    int ya=y;
                     
-                    wsx=worldboss[ya].px;
-                    wsy=worldboss[ya].py;
+                    wsx=worldboss[y].px;
+                    wsy=worldboss[y].py;
                     n=30+y*ss;
                     win[n].OnFlag=TRUE;
                     win[n].gr=GBASICALL+y;
-                    win[n].animp=worldboss[ya].standanim;
+                    win[n].animp=worldboss[y].standanim;
                     win[n].px=wsx+30;
                     win[n].py=wsy;
                     rendererwin[n].color=new Color(1,1,1,1);
@@ -1843,7 +1842,7 @@ public static partial class g{
                     // A tap that lands on the start button takes priority. The empty branch
                     // swallows it, so one touch cannot both start a stage and pick a different
                     // boss underneath the button.
-                    if(Tap(win[126],t2,t3)>FALSE && WRunFlag==0){
+                    if(Tap(win[126],t2,t3)>FALSE && WRunFlag==FALSE){
                         
                         
                     }else if(Tap(win[n],ptx2,pty2)>FALSE && d==false && BossStartFlag==false){
@@ -1851,14 +1850,14 @@ public static partial class g{
                         // A boss is stored as the first stage of its world, e.g. boss 3 sets
                         // presentstage 30 and presentworld 3. The walker then heads to that boss's
                         // map position.
-                        presentstage=ya*ptstagenum;
+                        presentstage=y*ptstagenum;
                         presentworld=presentstage/ptstagenum;
                         PlaySE(WKETTEI);
                         WorldMoveVoice();
                         
                         rnd=rand(13);
                         
-                        wmpx=worldboss[ya].px;
+                        wmpx=worldboss[y].px;
                         wjmpx=wmpx-39;
                         
                     }
@@ -1872,7 +1871,7 @@ public static partial class g{
                     win[n].gr=GSTAGEDIF;
                     win[n].px=wsx+59+gpx;
                     win[n].py=wsy-26+gpy;
-                    win[n].animp=worldboss[ya].level-1;
+                    win[n].animp=worldboss[y].level-1;
                     rendererwin[n].color=new Color(1,1,1,1);
                     win[n].DrawSprited();
                     
@@ -1902,7 +1901,7 @@ public static partial class g{
                         win[n].gr=GKIKENN;
                         win[n].px=wsx+59+37+gpx;
                         win[n].py=wsy-26+10+gpy;
-                        win[n].animp=Skikennb(ya);
+                        win[n].animp=Skikennb(y);
                         rendererwin[n].color=new Color(1,1,1,1);
                         if(win[n].animp<3){
                             win[n].DrawSprited();
@@ -1950,7 +1949,7 @@ public static partial class g{
                             
                             win[126].py+=chshift;
                             
-                            if(Tap(win[126],t2,t3)>FALSE && WRunFlag==0){
+                            if(Tap(win[126],t2,t3)>FALSE && WRunFlag==FALSE){
                             }else if(Tap(win[n],ptx1,pty1)>FALSE && d==false && BossStartFlag==false){
                                 
                                 presentstage=stagenum;
@@ -2089,7 +2088,7 @@ public static partial class g{
                             
                             win[126].py+=chshift;
                             
-                            if(Tap(win[126],t2,t3)>FALSE && WRunFlag==0){
+                            if(Tap(win[126],t2,t3)>FALSE && WRunFlag==FALSE){
                             }else if(Tap(win[n],ptx1,pty1)>FALSE && d==false && BossStartFlag==false){
                                 
                                 presentstage=stagenum;
@@ -2265,12 +2264,12 @@ public static partial class g{
                 win[n].px=jpx;
                 win[n].py=jpy;
                 
-                // The rank is the first i2 for which scoreall is below dnh[i2+1]. If no such entry
+                // The rank is the first i for which scoreall is below dnh[i+1]. If no such entry
                 // exists it stays 20, the top rank. dnh must hold 21 rising thresholds.
                 dann=20;
-                for(int i2=0;i2<20;i2++){
-                    if(scoreall<dnh[i2+1]){
-                        dann=i2;
+                for(i=0;i<20;i++){
+                    if(scoreall<dnh[i+1]){
+                        dann=i;
                         break;
                     }
                 }
@@ -2370,7 +2369,7 @@ public static partial class g{
             win[126].py+=chshift;
             // The start button works only when the avatar has stopped, the map is still, no fade
             // is running and no boss intro is active.
-            if(Tap(win[126],t2,t3)>FALSE && WRunFlag==0 && worldscroll==0 && d==false && BossStartFlag==false){
+            if(Tap(win[126],t2,t3)>FALSE && WRunFlag==FALSE && worldscroll==0 && d==false && BossStartFlag==false){
                 if(BossSelectFlag>0){
                     // Locked bosses follow the same rule as the key icons, so a locked boss only
                     // plays a cancel sound.
@@ -2444,7 +2443,7 @@ public static partial class g{
             
             
             n=126;
-            if(WRunFlag==0 && worldscroll==0 && BossStartFlag==false){
+            if(WRunFlag==FALSE && worldscroll==0 && BossStartFlag==false){
                 win[n].OnFlag=TRUE;
                 win[n].gr=GWCHALLENGE;
                 win[n].animp=0;

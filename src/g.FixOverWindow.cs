@@ -60,7 +60,7 @@ public static partial class g
                     }
                     if (winc == 73)
                     {
-                        GoalFlag = '\x0000';
+                        GoalFlag = '\0';
                         ClearVoice();
                         // Every branch only picks rnd for the clear voice; stages whose number
                         // ends in 4 and scores of 80 or more draw from 5 choices, the rest from 4.

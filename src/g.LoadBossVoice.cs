@@ -39,8 +39,8 @@ public static partial class g {
 			// plays these slots has to allow for null.
 			if (S == 0)
 			{
-				// Block 0 fills slots 1 to 25. Every index used by any block, up to 40 for block
-				// 8, must be below MAX_VOICE and inside the second dimension of Voice, or the
+				// Block 0 fills slots 1 to 25. Every index used by any block, up to 42 for block
+				// 5, must be below MAX_VOICE and inside the second dimension of Voice, or the
 				// assignment throws an index exception.
 				Voice[VBOSS,1] = Resources.Load<AudioClip>("voice/basic/basic1");
 				Voice[VBOSS,2] = Resources.Load<AudioClip>("voice/basic/basic2");

@@ -25,7 +25,7 @@ public static partial class g {
 		// Mouse and touch are mapped to a 480-high screen with width fx, with Y flipped so 0 is
 		// the top.
 		mousepx = mvec.x*fx/Screen.width;
-		mousepy = 480-mvec.y*480/Screen.height;
+		mousepy = fy-mvec.y*fy/Screen.height;
 		EdgeReset();
 		if(!g.PointerFlag && g.WindowFlag != 0){
 			if (Input.GetMouseButtonDown (0)) {
@@ -129,9 +129,8 @@ public static partial class g {
 		if(!g.PointerFlag && g.WindowFlag == 0){
 		for (int i = 0; i < countm; i++) {
 			Touch touch = Input.GetTouch (i);
-			Vector2 vec = touch.position;
-			touchpx = vec.x*fx/Screen.width;
-			touchpy = 480-touch.position.y*480/Screen.height;
+			touchpx = touch.position.x*fx/Screen.width;
+			touchpy = fy-touch.position.y*fy/Screen.height;
 			// A lifted or cancelled touch over the jump button counts as a jump release, whichever
 			// phase it started in.
 			if (touch.phase == TouchPhase.Canceled || touch.phase == TouchPhase.Ended) {

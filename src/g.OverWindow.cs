@@ -59,7 +59,7 @@ public static partial class g {
 				win[c].OnFlag = TRUE;		win[c].gr = GBUKI;			win[c].animp=0;
 				n=32;
 				// Each card enters from the side on a cubic ease while windowmeter < n. For
-				// example, card n=32 at frame 22 is offset by -(10^3)/60 ≈ -16.7 px. The later n
+				// example, card n=32 at frame 22 is offset by (10^3)/60 ≈ +16.7 px. The later n
 				// values stagger the cards left to right.
 				win[c].px=fx/2-256+((windowmeter-n>0)?(0):(Mathf.Pow(-(windowmeter-n), 3)/60));
 				// When the menu closes, every card except the chosen one slides upward at 20 px
@@ -180,7 +180,7 @@ public static partial class g {
 				
 				{//回復
 					// The heal item refills 3 HP per frame until maxhp is reached, then clears
-					// UkanFlag. The check at 183 and 404 requires hp < maxhp, so an item is never
+					// UkanFlag. The tap check and the pad check (pmeter 5) require hp < maxhp, so an item is never
 					// spent at full health. The sound plays every 6th frame.
 					if(UkanFlag){
 						if (timemeterall%6==0) PlaySE (WBOSSUP);
@@ -611,7 +611,7 @@ public static partial class g {
 				alp=j*16;
 			}
 			else{
-				// Fade-out side: for j=20 the alpha is 255-(4*16) = 191. The clamps at 559-560
+				// Fade-out side: for j=20 the alpha is 255-(4*16) = 191. The clamps below
 				// keep j values far past 32 inside 0-255.
 				alp=255-(j-16)*16;
 			}
@@ -960,8 +960,8 @@ public static partial class g {
 						rendererwin[u].color=new Color(1, 1, 1, 1);
 						rendererwin[u+1].color=new Color(1, 1, 1, 1);
 
-						// A zero damage count uses style 1, the same style the rows at 725, 796
-						// and 841 pass at their maximum. A nonzero count uses style 11.
+						// A zero damage count uses style 1, the same style the small-coin, big-coin
+						// and apple rows pass at their maximum. A nonzero count uses style 11.
 						if(num<=0){
 							drawNumber(num,(int)(win[u].px),(int)(win[u].py),u,2,1);
 						}else{
@@ -1169,8 +1169,8 @@ public static partial class g {
 							if(Tap(win[u],96,96)>0 && windowmeter<ENDMETER){
 								DelK();
 								wkmeter=0;								PlaySE(WKETTEI);
-								// Retry leaves WindowFlag3 cleared; map (1083) sets WWORLDIN. The
-								// fade branch at 521 reads this to choose what is loaded.
+								// Retry leaves WindowFlag3 cleared; the map button below sets WWORLDIN. The
+								// ENDMETER+16 branch of FADEOUT reads this to choose what is loaded.
 								windowmeter=ENDMETER;							WindowFlag3='\0';
 								SaveStageClear();
 								StopVoice();
